@@ -6,11 +6,8 @@ using System.Text;
 using System.Windows.Forms;
 using ActualizadorAplicacion;
 using TorveVan;
-using Configuracion;
 using Funciones_Comunes;
 using Funciones_Comunes.Controles;
-using Funciones_Comunes.Funciones_Cadenas;
-using Proyecto_MCS;
 using Reloj;
 namespace TorveVan
 {

@@ -1,0 +1,10 @@
+using System;
+using System.Windows.Forms;
+
+namespace TorveVan
+{
+    public partial class Login : Form
+    {
+        public Login() { }
+    }
+}

@@ -1,0 +1,9 @@
+namespace TorveVan
+{
+    partial class Menu_Principal
+    {
+        private void InitializeComponent()
+        {
+        }
+    }
+}
