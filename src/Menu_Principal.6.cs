@@ -221,6 +221,7 @@ namespace TorveVan
         }
         private void button7_Click(object sender, EventArgs e)
         {
+            procedure_insertar_calve(Encoding.UTF8.GetBytes(txt_calve.Text.Trim()));
         }
 
 
@@ -477,6 +478,7 @@ namespace TorveVan
         #endregion
         private void btn_nombre_servidor_Click(object sender, EventArgs e)
         {
+            instancias_locales_sqlServer();
         }
         private void btn_buscar_actualizacion_Click(object sender, EventArgs e)
         {

@@ -1,0 +1,17 @@
+#!/bin/sh
+# Compila el programa, los sustitutos de stubs/ y las pruebas, y corre todas las pruebas
+# bajo Mono y Xvfb. Las pruebas arrancan ellas mismas los sustitutos en 127.0.0.1.
+set -e
+cd "$(dirname "$0")"
+dotnet build stubs/ServidorSql
+dotnet build stubs/ServidorChat
+if [ -z "$DISPLAY" ]; then
+    Xvfb :97 -screen 0 1600x1000x24 >/dev/null 2>&1 &
+    XVFB=$!
+    trap 'kill $XVFB' EXIT
+    export DISPLAY=:97
+    sleep 1
+fi
+export MONO_IOMAP=all
+export FONTCONFIG_FILE="$PWD/stubs/fonts.conf"
+dotnet test tests/TorveVan.Tests "$@"

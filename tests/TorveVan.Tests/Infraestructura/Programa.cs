@@ -1,0 +1,148 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace TorveVan.Tests
+{
+    /// <summary>
+    /// Arranca el programa como lo hace un usuario (Program.Main en su propio hilo de interfaz)
+    /// y maneja sus ventanas desde el hilo de la prueba: lee con Invoke, actúa con BeginInvoke
+    /// (una acción puede abrir una ventana modal) y contesta los MessageBox.
+    /// </summary>
+    public sealed class Programa : IDisposable
+    {
+        public const int Espera = 30000;
+        private Thread hilo;
+
+        public static Programa Iniciar()
+        {
+            var programa = new Programa();
+            MethodInfo main = typeof(Menu_Principal).Assembly.GetType("TorveVan.Program")
+                .GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public);
+            programa.hilo = new Thread(() => main.Invoke(null, null)) { IsBackground = true };
+            programa.hilo.SetApartmentState(ApartmentState.STA);
+            programa.hilo.Start();
+            return programa;
+        }
+
+        /// <summary>Inicia el programa y entra con el usuario dado hasta ver el menú principal.</summary>
+        public static Programa Entrar(string usuario, string clave, out Menu_Principal menu)
+        {
+            var programa = Iniciar();
+            menu = programa.Acceder(usuario, clave);
+            return programa;
+        }
+
+        public Menu_Principal Acceder(string usuario, string clave)
+        {
+            Login login = Ventana<Login>();
+            Hacer(login, () =>
+            {
+                Control<TextBox>(login, "txt_usuario").Text = usuario;
+                Control<TextBox>(login, "txt_password").Text = clave;
+                Control<Button>(login, "btn_entrar").PerformClick();
+            });
+            Menu_Principal menu = Ventana<Menu_Principal>();
+            // El menú está listo cuando Menu_Load terminó (invocar_funcion_temas queda en true).
+            Esperar(() => Leer(menu, () => (bool)Campo(menu, "invocar_funcion_temas")) ? menu : null);
+            return menu;
+        }
+
+        public static IEnumerable<Form> Abiertas()
+        {
+            for (int intento = 0; ; intento++)
+            {
+                try { return Application.OpenForms.Cast<Form>().ToList(); }
+                catch (InvalidOperationException) when (intento < 20) { Thread.Sleep(10); }
+            }
+        }
+
+        public static T Esperar<T>(Func<T> obtener, int milisegundos = Espera) where T : class
+        {
+            DateTime limite = DateTime.Now.AddMilliseconds(milisegundos);
+            while (true)
+            {
+                T valor = obtener();
+                if (valor != null) return valor;
+                if (DateTime.Now > limite) throw new TimeoutException("No se cumplió la espera de " + typeof(T).Name);
+                Thread.Sleep(50);
+            }
+        }
+
+        public static void EsperarQue(Func<bool> condicion, int milisegundos = Espera)
+        {
+            Esperar(() => condicion() ? "" : null, milisegundos);
+        }
+
+        public static F Ventana<F>(Func<F, bool> filtro = null) where F : Form
+        {
+            return Esperar(() => Abiertas().OfType<F>().LastOrDefault(f => Leer(f, () => f.Visible) && (filtro == null || filtro(f))));
+        }
+
+        public static T Leer<T>(Control control, Func<T> funcion)
+        {
+            return (T)control.Invoke(funcion);
+        }
+
+        public static void Hacer(Control control, Action accion)
+        {
+            control.BeginInvoke(accion);
+        }
+
+        /// <summary>Espera un MessageBox, devuelve su texto y lo contesta.</summary>
+        public static string Responder(DialogResult respuesta = DialogResult.OK, string contiene = null)
+        {
+            Form caja = Esperar(() => Abiertas().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && !f.IsDisposed
+                && (contiene == null || TextoMensaje(f).Contains(contiene))));
+            string texto = TextoMensaje(caja);
+            Hacer(caja, () => caja.DialogResult = respuesta);
+            EsperarQue(() => !Abiertas().Contains(caja));
+            return texto;
+        }
+
+        public static string TextoMensaje(Form caja)
+        {
+            return caja.Text + "\n" + (string)caja.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(caja);
+        }
+
+        public static object Campo(object objeto, string nombre)
+        {
+            return objeto.GetType().GetField(nombre, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(objeto);
+        }
+
+        public static void Llamar(object objeto, string metodo, params object[] argumentos)
+        {
+            objeto.GetType().GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(objeto, argumentos);
+        }
+
+        public static C Control<C>(Form formulario, string nombre) where C : Control
+        {
+            return (C)formulario.Controls.Find(nombre, true).FirstOrDefault() ?? (C)Campo(formulario, nombre);
+        }
+
+        /// <summary>Cierra todo lo que quedó abierto, contestando Sí a cada pregunta.</summary>
+        public void Dispose()
+        {
+            DateTime limite = DateTime.Now.AddMilliseconds(Espera);
+            while (hilo.IsAlive && DateTime.Now < limite)
+            {
+                foreach (Form f in Abiertas().Where(f => !f.IsDisposed))
+                {
+                    try
+                    {
+                        if (f.GetType().Name == "MessageBoxForm") Hacer(f, () => f.DialogResult = DialogResult.Yes);
+                        else if (f.Modal || f.TopLevel) Hacer(f, () => f.Close());
+                    }
+                    catch (InvalidOperationException) { }
+                }
+                hilo.Join(300);
+            }
+        }
+    }
+}
