@@ -95,6 +95,21 @@ namespace TorveVan.Tests
             control.BeginInvoke(accion);
         }
 
+        /// <summary>
+        /// Simula el clic del usuario: un botón con PerformClick, un MenuExpandible por su
+        /// encabezado, un enlace con OnLinkClicked y cualquier otro control con OnClick.
+        /// </summary>
+        public static void Clic(Control control)
+        {
+            Hacer(control, () =>
+            {
+                if (control is Button boton) boton.PerformClick();
+                else if (control is Funciones_Comunes.Controles.MenuExpandible) Llamar(control, "encabezado_Click", control, EventArgs.Empty);
+                else if (control is LinkLabel enlace) Llamar(enlace, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(enlace.Links[0]));
+                else Llamar(control, "OnClick", EventArgs.Empty);
+            });
+        }
+
         /// <summary>Espera un MessageBox, devuelve su texto y lo contesta.</summary>
         public static string Responder(DialogResult respuesta = DialogResult.OK, string contiene = null)
         {
