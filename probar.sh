@@ -8,10 +8,11 @@ dotnet build stubs/ServidorChat
 if [ -z "$DISPLAY" ]; then
     Xvfb :97 -screen 0 1600x1000x24 >/dev/null 2>&1 &
     XVFB=$!
-    trap 'kill $XVFB' EXIT
     export DISPLAY=:97
     sleep 1
 fi
+# Los sustitutos que arrancan las pruebas se detienen al terminar.
+trap 'pkill -f "stubs/Servidor(Sql|Chat)/bin" || true; [ -n "$XVFB" ] && kill $XVFB || true' EXIT
 export MONO_IOMAP=all
 export FONTCONFIG_FILE="$PWD/stubs/fonts.conf"
 dotnet test tests/TorveVan.Tests "$@"
