@@ -5,6 +5,7 @@ using System.IO;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
+using System.Windows.Forms;
 
 namespace TorveVan
 {
@@ -23,7 +24,7 @@ namespace TorveVan
     ///   Cliente -> servidor: CONECTAR|usuario, MENSAJE|de|para|texto, DESCONECTAR|usuario
     ///   Servidor -> cliente: USUARIOS|nombre1|nombre2|..., MENSAJE|de|texto
     /// Dentro de un campo: '\' se escribe "\\", '|' se escribe "\p", salto de línea "\n" y retorno "\r".
-    /// Los eventos se lanzan en el hilo de la interfaz (el contexto de sincronización de quien llamó a conectar).
+    /// Los eventos se lanzan en el hilo de la interfaz de quien llamó a conectar.
     /// </summary>
     public class Recibir_Clientes
     {
@@ -35,7 +36,7 @@ namespace TorveVan
         private StreamReader lector;
         private StreamWriter escritor;
         private Thread hilo_lectura;
-        private SynchronizationContext contexto_interfaz;
+        private Control control_interfaz;
         private volatile bool conectado;
         private readonly object bloqueo_escritura = new object();
 
@@ -44,8 +45,10 @@ namespace TorveVan
         {
             clase_cliente = cliente;
 
-            //Los eventos se publican en el hilo de la interfaz (WindowsFormsSynchronizationContext).
-            contexto_interfaz = SynchronizationContext.Current;
+            //Los eventos se publican en el hilo de la interfaz por medio de un control creado en él
+            //(en Mono, WindowsFormsSynchronizationContext envía todo al primer hilo de interfaz del proceso).
+            control_interfaz = new Control();
+            control_interfaz.CreateControl();
 
             string servidor = ConfigurationManager.AppSettings["ServidorChat"];
             int puerto      = Convert.ToInt32(ConfigurationManager.AppSettings["PuertoChat"]);
@@ -144,16 +147,11 @@ namespace TorveVan
         //Ejecuta la acción en el hilo de la interfaz, siempre que sigamos conectados.
         private void publicar(Action accion)
         {
-            SendOrPostCallback llamada = estado =>
+            control_interfaz.BeginInvoke((MethodInvoker)delegate
             {
                 if (conectado)
                     accion();
-            };
-
-            if (contexto_interfaz != null)
-                contexto_interfaz.Post(llamada, null);
-            else
-                llamada(null);
+            });
         }
         #endregion
 

@@ -2,18 +2,21 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Funciones_Comunes.Clases;
 using Xunit;
 
 namespace TorveVan.Tests
 {
     /// <summary>
-    /// Chat interno entre usuarios: cada usuario es una instancia del programa (Program.Main en su
-    /// propio hilo de interfaz) que entra por Login y usa el chat de su menú principal.
+    /// Chat interno entre usuarios: el programa entra por Login como ADMIN y abre la ventana
+    /// principal de cada otro usuario; cada uno usa el chat de su ventana.
     /// </summary>
     public class Chat
     {
-        public Chat()
+        private readonly Xunit.Abstractions.ITestOutputHelper salida;
+        public Chat(Xunit.Abstractions.ITestOutputHelper salida)
         {
+            this.salida = salida;
             Servicios.AsegurarBaseDeDatos();
             Servicios.AsegurarChat();
         }
@@ -23,8 +26,8 @@ namespace TorveVan.Tests
         {
             Menu_Principal a, b;
             using (Programa.Entrar("ADMIN", "admin123", out a))
-            using (Entrar("RELOJ01", "reloj123", out b))
             {
+                b = Otro_usuario(a, "RELOJ01", "Usuario de Reloj");
                 // Sin nombre Conectar no conecta: los botones quedan como estaban y no hay cliente.
                 Func<string> botones = () => Programa.Leer(a, () => C<Button>(a, "btn_conectar").Enabled + " " + C<Button>(a, "btn_desconectar").Enabled);
                 Abrir_chat(a);
@@ -47,8 +50,8 @@ namespace TorveVan.Tests
         {
             Menu_Principal a, b;
             using (Programa.Entrar("ADMIN", "admin123", out a))
-            using (Entrar("RELOJ01", "reloj123", out b))
             {
+                b = Otro_usuario(a, "RELOJ01", "Usuario de Reloj");
                 Conectar(a, "Carla");
                 Enviar(a, "Hola");
                 Assert.Contains("En este momento no existen usuarios conectados.", Programa.Responder());
@@ -77,8 +80,8 @@ namespace TorveVan.Tests
         {
             Menu_Principal a, b;
             using (Programa.Entrar("ADMIN", "admin123", out a))
-            using (Entrar("RELOJ01", "reloj123", out b))
             {
+                b = Otro_usuario(a, "RELOJ01", "Usuario de Reloj");
                 Conectar(a, "Elena");
                 Conectar(b, "Fabio");
                 Programa.EsperarQue(() => Lista(a) == "Fabio" && Lista(b) == "Elena");
@@ -97,10 +100,12 @@ namespace TorveVan.Tests
         public void Cada_conversacion_se_guarda_cifrada_y_vuelve_al_cambiar_de_usuario()
         {
             Menu_Principal a, b, c;
+            salida.WriteLine("inicio " + DateTime.Now);
             using (Programa.Entrar("ADMIN", "admin123", out a))
-            using (Entrar("RELOJ01", "reloj123", out b))
-            using (Entrar("ADMIN", "admin123", out c))
             {
+                b = Otro_usuario(a, "RELOJ01", "Usuario de Reloj");
+                c = Otro_usuario(a, "ADMIN", "Administrador del Sistema");
+                salida.WriteLine("entrados " + DateTime.Now);
                 Conectar(a, "Gloria");
                 Conectar(b, "Hugo");
                 Conectar(c, "Ines");
@@ -122,7 +127,11 @@ namespace TorveVan.Tests
                 Programa.EsperarQue(() => Texto(a, "txt_mensajes_recibidos").Trim() == "Gloria-->Hola Ines\nInes-->Hola Gloria");
                 Seleccionar(a, "Hugo");
                 Assert.Equal("Gloria-->Hola Hugo", Texto(a, "txt_mensajes_recibidos").Trim());
+                salida.WriteLine("cuerpo " + DateTime.Now);
             }
+            var t0 = DateTime.Now;
+            foreach (Form f in Programa.Abiertas()) salida.WriteLine(f.GetType().Name + " '" + f.Text + "' vis=" + f.Visible + " en=" + f.Enabled + " disposed=" + f.IsDisposed);
+            salida.WriteLine("fin " + DateTime.Now);
         }
 
         [Fact]
@@ -130,8 +139,8 @@ namespace TorveVan.Tests
         {
             Menu_Principal a, b;
             using (Programa.Entrar("ADMIN", "admin123", out a))
-            using (Entrar("RELOJ01", "reloj123", out b))
             {
+                b = Otro_usuario(a, "RELOJ01", "Usuario de Reloj");
                 Conectar(a, "Julia");
                 Conectar(b, "Kevin");
                 Programa.EsperarQue(() => Lista(a) == "Kevin");
@@ -171,25 +180,22 @@ namespace TorveVan.Tests
 
         #region Ayudantes
         /// <summary>
-        /// Otra instancia del programa con su usuario. Bajo Mono el menú modal de una instancia
-        /// deshabilita las ventanas de las otras (todas están en este proceso); en dos procesos no
-        /// pasa, así que se vuelven a habilitar.
+        /// Ventana principal de otro usuario, abierta como lo hace Login pero en el hilo de interfaz
+        /// de la primera: bajo Mono dos hilos de interfaz en un proceso corrompen la memoria de
+        /// libgdiplus al dibujar y el proceso se cae.
         /// </summary>
-        private static Programa Entrar(string usuario, string clave, out Menu_Principal menu)
+        private static Menu_Principal Otro_usuario(Menu_Principal primero, string codigo, string nombre)
         {
-            var antes = Programa.Abiertas().OfType<Menu_Principal>().ToList();
-            var programa = Programa.Iniciar();
-            Login login = Programa.Ventana<Login>();
-            Programa.Hacer(login, () =>
+            Menu_Principal menu = Programa.Leer(primero, () =>
             {
-                C<TextBox>(login, "txt_usuario").Text = usuario;
-                C<TextBox>(login, "txt_password").Text = clave;
-                C<Button>(login, "btn_entrar").PerformClick();
+                FuncionesComunes.Codigo_usuario = codigo;
+                FuncionesComunes.Nombre_usuario = nombre;
+                var nuevo = new Menu_Principal();
+                nuevo.Show();
+                return nuevo;
             });
-            Menu_Principal nuevo = menu = Programa.Ventana<Menu_Principal>(m => !antes.Contains(m));
-            Programa.EsperarQue(() => Programa.Leer(nuevo, () => (bool)Programa.Campo(nuevo, "invocar_funcion_temas")));
-            foreach (Menu_Principal m in antes) Programa.Hacer(m, () => m.Enabled = true);
-            return programa;
+            Programa.EsperarQue(() => Programa.Leer(menu, () => (bool)Programa.Campo(menu, "invocar_funcion_temas")));
+            return menu;
         }
 
         private static T C<T>(Form f, string nombre) where T : Control { return Programa.Control<T>(f, nombre); }

@@ -1,8 +1,10 @@
+using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Funciones_Comunes.Controles;
 using Xunit;
@@ -24,18 +26,22 @@ namespace TorveVan.Tests
                 var bvre = Programa.Control<MenuExpandible>(menu, "BVRE");
                 var mantenimientos = Programa.Control<MenuExpandible>(menu, "RE_MnuMantenimientos");
                 var bvse = Programa.Control<MenuExpandible>(menu, "BVSE");
-                Programa.Clic(bvre);
+                Clic(bvre);
                 Assert.Equal(100, Programa.Leer(menu, () => bvre.Height));
-                Programa.Clic(mantenimientos);
+                Clic(mantenimientos);
                 Assert.Equal(100 + mantenimientos.AlturaExpandida, Programa.Leer(menu, () => bvre.Height));
                 Assert.Equal(mantenimientos.AlturaExpandida, Programa.Leer(menu, () => mantenimientos.Height));
                 // Cada enlace del sub-menú está visible y cabe dentro del sub-menú abierto
                 Assert.All(Programa.Leer(menu, () => mantenimientos.Controls.OfType<FlowLayoutPanel>().First().Controls.OfType<LinkLabel>()
                     .Select(enlace => enlace.Visible && enlace.Parent.Top + enlace.Bottom <= mantenimientos.Height).ToList()), Assert.True);
 
-                Programa.Clic(mantenimientos);
+                // Cerrar y reabrir el módulo con el sub-menú abierto conserva la suma
+                Clic(bvre);
+                Clic(bvre);
+                Assert.Equal(100 + mantenimientos.AlturaExpandida, Programa.Leer(menu, () => bvre.Height));
+                Clic(mantenimientos);
                 Assert.Equal(100, Programa.Leer(menu, () => bvre.Height));
-                Programa.Clic(bvse);
+                Clic(bvse);
                 Assert.Equal(estado_expander_panel.Cerrado, Programa.Leer(menu, () => bvre.EstadoMenu));
                 Assert.Equal(25, Programa.Leer(menu, () => bvre.Height));
                 Assert.Equal(100, Programa.Leer(menu, () => bvse.Height));
@@ -53,17 +59,19 @@ namespace TorveVan.Tests
                 Panel contenedor = Programa.Control<Panel>(menu, "panel_contenedor");
                 var cerrar_menu = Programa.Control<MenuExpandible>(menu, "cerrar_menu");
                 // 290 - 6 x 20 = 170 queda en el mínimo (190)
-                for (int clic = 0; clic < 6; clic++) Programa.Clic(Programa.Control<MenuExpandible>(menu, "abrir_menu"));
+                for (int clic = 0; clic < 6; clic++) Clic(Programa.Control<MenuExpandible>(menu, "abrir_menu"));
                 Assert.Equal(new Point(1, 1), Programa.Leer(menu, () => superior.Location));
                 Assert.True(Programa.Leer(menu, () => cerrar_menu.Visible));
                 Assert.Equal(new Point(3, 42), Programa.Leer(menu, () => contenedor.Location));
                 Assert.Equal(principal.MinimumSize.Width, Programa.Leer(menu, () => principal.Width));
 
-                // 190 + 6 x 20 = 310 queda en el máximo (300)
-                for (int clic = 0; clic < 6; clic++) Programa.Clic(cerrar_menu);
+                Clic(cerrar_menu);
                 Assert.Equal(new Point(296, 1), Programa.Leer(menu, () => superior.Location));
                 Assert.False(Programa.Leer(menu, () => cerrar_menu.Visible));
                 Assert.Equal(new Point(296, 64), Programa.Leer(menu, () => contenedor.Location));
+                // cerrar_menu se oculta tras su clic: el máximo solo se alcanza pulsando el control oculto
+                // (210 + 5 x 20 = 310 queda en el máximo, 300)
+                for (int clic = 0; clic < 5; clic++) Clic(cerrar_menu);
                 Assert.Equal(principal.MaximumSize.Width, Programa.Leer(menu, () => principal.Width));
             }
         }
@@ -76,18 +84,18 @@ namespace TorveVan.Tests
             using (Programa.Entrar("ADMIN", "admin123", out menu))
             {
                 Panel contenedor = Programa.Control<Panel>(menu, "panel_contenedor");
-                foreach (string enlace in new[] { "RE_MnuMantenimientosHojaHoras", "RE_MnuReportesAsistencia", "RE_MnuReportesTardanza", "RE_MnuMantenimientosHojaHoras" })
-                    Programa.Clic(Programa.Control<LinkLabel>(menu, enlace));
+                foreach (string enlace in new[] { "RE_MnuMantenimientosHojaHoras", "RE_MnuReportesAsistencia", "RE_MnuReportesTardanza", "RE_MnuReportesAsistencia", "RE_MnuMantenimientosHojaHoras" })
+                    Clic(Programa.Control<LinkLabel>(menu, enlace));
                 // Una sola Hoja de Horas, traída al frente; un informe por título
                 List<Form> ventanas = Programa.Leer(menu, () => contenedor.Controls.OfType<Form>().ToList());
                 Assert.Single(ventanas.OfType<Reloj.Mantenimientos.Hoja_de_Horas>());
                 Assert.IsType<Reloj.Mantenimientos.Hoja_de_Horas>(Programa.Leer(menu, () => contenedor.Controls[0]));
                 Assert.Equal(new[] { "Informe Tardanza de Empleados", "Informe de Asistencia" },
-                    Programa.Leer(menu, () => ventanas.OfType<Reloj.Reportes.Informe_Asistencia>().Select(f => f.Text).OrderBy(t => t).ToArray()));
+                    Programa.Leer(menu, () => ventanas.OfType<Reloj.Reportes.Informe_Asistencia>().Select(f => f.Text).OrderBy(t => t, StringComparer.Ordinal).ToArray()));
 
                 // El desglose de horas ofrece su menú contextual; su opción abre el informe
                 var desglose = Programa.Control<ContextMenuStrip>(menu, "RE_MnuReportestDesgloseHoraMenu");
-                Programa.Clic(Programa.Control<LinkLabel>(menu, "RE_MnuReportesDesgloseHoras"));
+                Clic(Programa.Control<LinkLabel>(menu, "RE_MnuReportesDesgloseHoras"));
                 Programa.EsperarQue(() => Programa.Leer(menu, () => desglose.Visible));
                 var empleados = (ToolStripMenuItem)Programa.Campo(menu, "RE_MnuReportestDesgloceHEmpleados");
                 Programa.Hacer(menu, () => empleados.PerformClick());
@@ -173,7 +181,7 @@ namespace TorveVan.Tests
             Menu_Principal menu;
             using (Programa.Entrar("ADMIN", "admin123", out menu))
             {
-                Programa.Clic(Programa.Control<LinkLabel>(menu, "RE_MnuMantenimientosHojaHoras"));
+                Clic(Programa.Control<LinkLabel>(menu, "RE_MnuMantenimientosHojaHoras"));
                 Programa.Hacer(menu, () => menu.Close());
                 Assert.Contains("Actualmente existen formularios abiertos", Programa.Responder(DialogResult.No));
                 Assert.True(Programa.Leer(menu, () => menu.Visible));
@@ -206,6 +214,20 @@ namespace TorveVan.Tests
                 }
             }
             return opciones;
+        }
+
+        /// <summary>
+        /// Programa.Clic y espera el reposo (ida y vuelta al servidor X, luego Application.Idle): en Mono un
+        /// Leer puede adelantarse al clic y un aviso atrasado del servidor X devolver un tamaño anterior.
+        /// </summary>
+        private static void Clic(Control control)
+        {
+            Programa.Clic(control);
+            var reposo = new ManualResetEventSlim();
+            EventHandler aviso = null;
+            aviso = (s, e) => { Application.Idle -= aviso; reposo.Set(); };
+            Programa.Leer(control, () => { control.PointToScreen(Point.Empty); Application.Idle += aviso; return 0; });
+            Assert.True(reposo.Wait(Programa.Espera));
         }
 
         /// <summary>Las opciones se registran durante un inicio: si aún no hay ninguna, se entra una vez.</summary>
