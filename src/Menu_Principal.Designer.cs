@@ -351,7 +351,7 @@ namespace TorveVan
             this.panel_preferencia_usuario.Controls.Add(this.pb_preferencia_usuario);
             this.panel_preferencia_usuario.Location = new Point(662, 0);
             this.panel_preferencia_usuario.MaximumSize = new Size(376, 221);
-            this.panel_preferencia_usuario.MinimumSize = new Size(376, 0);
+            this.panel_preferencia_usuario.MinimumSize = new Size(376, 1);
             this.panel_preferencia_usuario.Name = "panel_preferencia_usuario";
             this.panel_preferencia_usuario.Size = new Size(376, 221);
             // gb_fuente
@@ -466,7 +466,7 @@ namespace TorveVan
             this.panel_chat.Controls.Add(this.pb_chat);
             this.panel_chat.Location = new Point(486, -1);
             this.panel_chat.MaximumSize = new Size(470, 293);
-            this.panel_chat.MinimumSize = new Size(470, 0);
+            this.panel_chat.MinimumSize = new Size(470, 1);
             this.panel_chat.Name = "panel_chat";
             this.panel_chat.Size = new Size(470, 293);
             // gb_chat

@@ -13,6 +13,10 @@ namespace TorveVan
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // Un error no controlado en la interfaz se muestra y el programa continúa, como en
+            // Windows (Mono, sin este manejador, cierra las ventanas y deja el proceso vivo).
+            Application.ThreadException += (sender, e) =>
+                MessageBox.Show(e.Exception.ToString(), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
             Application.Run(new Login());
         }
     }

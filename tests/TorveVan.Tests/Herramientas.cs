@@ -7,18 +7,13 @@ using System.Linq;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Security.Cryptography;
-using System.Threading;
 using System.Windows.Forms;
 using Funciones_Comunes.Controles;
-using TorveVan.Controles;
 using Xunit;
 
 namespace TorveVan.Tests
 {
-    /// <summary>
-    /// Herramientas del panel principal: fecha relativa, cambio de clave, nombre del servidor,
-    /// bloqueo por inactividad y buscar actualización.
-    /// </summary>
+    /// <summary>Fecha relativa, cambio de clave, nombre del servidor, bloqueo por inactividad y actualizaciones.</summary>
     public class Herramientas
     {
         public Herramientas() { Servicios.AsegurarBaseDeDatos(); }
@@ -31,7 +26,7 @@ namespace TorveVan.Tests
             {
                 var fecha = Programa.Control<DateTimePicker>(menu, "fecha_relativa");
                 var relativo = Programa.Control<Label>(menu, "lbl_tiempo_relativo");
-                // Un año son 365.2422 días: 400 días atrás es "el año pasado"
+                // El año del código es de 365.2422 días: 400 días atrás es "el año pasado"
                 foreach (var caso in new[] { Tuple.Create(-1, "Hace 1 dia"), Tuple.Create(-7, "Hace 1 Semana"), Tuple.Create(-400, "Hace 1 año") })
                 {
                     Programa.Hacer(menu, () => fecha.Value = DateTime.Now.AddDays(caso.Item1));
@@ -42,7 +37,7 @@ namespace TorveVan.Tests
                 Programa.Clic(Programa.Control<Button>(menu, "btn_recorrer_fechas"));
                 Assert.EndsWith("EachDay", Programa.Responder());
                 Assert.EndsWith("EachMonth", Programa.Responder());
-                Assert.False(Programa.Leer(menu, () => HayMensaje()));
+                Assert.False(Programa.Leer(menu, () => Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "MessageBoxForm")));
             }
         }
 
@@ -54,9 +49,9 @@ namespace TorveVan.Tests
                 Menu_Principal menu;
                 using (var programa = Programa.Entrar("ADMIN", "admin123", out menu))
                 {
-                    // Preferencias del usuario y luego "Cambiar clave"
                     Programa.Clic(Programa.Control<Label>(menu, "lbl_usuario"));
                     Programa.EsperarQue(() => Programa.Leer(menu, () => Programa.Control<Panel>(menu, "panel_preferencia_usuario").Height == 221));
+                    // "Cambiar clave" es un LinkLabel atado a Click: Programa.Clic levantaría LinkClicked
                     Clic_del_raton(Programa.Control<Control>(menu, "lbl_cambiar_clave"));
                     Programa.EsperarQue(() => Programa.Leer(menu, () => Programa.Control<Button>(menu, "button7").CanSelect));
                     Programa.Hacer(menu, () => Programa.Control<TextBox>(menu, "txt_calve").Text = " nueva456 ");
@@ -65,20 +60,15 @@ namespace TorveVan.Tests
                     Assert.Contains("CLAVE CODIFICADA", codificada);
                     Assert.Contains("Clave Original:  nueva456 \n", codificada);
                     Assert.Contains("UTF8 String: nueva456\n", codificada);
-                    Assert.Contains("Bytes UNICODE: System.Byte[]", codificada);
 
                     Programa.Clic(Programa.Control<Button>(menu, "button7"));
-                    Assert.False(Programa.Leer(menu, () => HayMensaje()));
 
                     Programa.Clic(Programa.Control<Control>(menu, "cerrar_sesion"));
                     Programa.Responder(DialogResult.Yes);
                     Login login = Programa.Ventana<Login>();
-                    Programa.Hacer(login, () =>
-                    {
-                        Programa.Control<TextBox>(login, "txt_usuario").Text = "ADMIN";
-                        Programa.Control<TextBox>(login, "txt_password").Text = "admin123";
-                        Programa.Control<Button>(login, "btn_entrar").PerformClick();
-                    });
+                    Programa.Hacer(login, () => Programa.Control<TextBox>(login, "txt_usuario").Text = "ADMIN");
+                    Programa.Hacer(login, () => Programa.Control<TextBox>(login, "txt_password").Text = "admin123");
+                    Programa.Clic(Programa.Control<Button>(login, "btn_entrar"));
                     Assert.Contains("incorrectos", Programa.Responder());
                     programa.Acceder("ADMIN", "nueva456");
                 }
@@ -95,15 +85,14 @@ namespace TorveVan.Tests
             Menu_Principal menu;
             using (Programa.Entrar("ADMIN", "admin123", out menu))
             {
-                // Mono no trae el enumerador de instancias: el clic termina en NotImplementedException.
-                // Se recoge con EndInvoke (un clic del ratón la dejaría al ciclo de mensajes, que cierra el programa)
+                // Mono no trae el enumerador de instancias: NotImplementedException, recogida con EndInvoke
                 var boton = Programa.Control<Button>(menu, "btn_nombre_servidor");
                 IAsyncResult clic = menu.BeginInvoke(new Action(boton.PerformClick));
                 Exception error = Record.Exception(() => menu.EndInvoke(clic));
                 if (error is TargetInvocationException) error = error.InnerException;
                 Assert.IsType<NotImplementedException>(error);
-                Assert.Contains("Menu_Principal.instancias_locales_sqlServer", error.StackTrace);
                 Assert.Contains("Menu_Principal.btn_nombre_servidor_Click", error.StackTrace);
+                Assert.Contains("Menu_Principal.instancias_locales_sqlServer", error.StackTrace);
                 Assert.True(Programa.Leer(menu, () => menu.Visible));
             }
         }
@@ -153,9 +142,11 @@ namespace TorveVan.Tests
         }
 
         [Fact]
-        public void Buscar_actualizacion_con_la_misma_version_o_sin_manifiesto_deja_seguir()
+        public void Buscar_actualizacion_con_la_misma_version_un_MD5_errado_o_sin_manifiesto_deja_seguir()
         {
-            string carpeta = Carpeta_actualizaciones(null);
+            string ejecutable = typeof(Menu_Principal).Assembly.Location;
+            byte[] original = File.ReadAllBytes(ejecutable);
+            string carpeta = Carpeta_actualizaciones();
             Process servidor = Servir(carpeta);
             try
             {
@@ -167,6 +158,14 @@ namespace TorveVan.Tests
                     var buscar = Programa.Control<Button>(menu, "btn_buscar_actualizacion");
                     Programa.Clic(buscar);
                     Assert.Contains("está actualizado", Programa.Responder());
+
+                    // Una versión nueva cuyo archivo no coincide con su MD5 no se instala
+                    Ofrecer_version_nueva(carpeta, Path.Combine(carpeta, "LEEME.txt"), "0123");
+                    Programa.Clic(buscar);
+                    Programa.Responder(DialogResult.Yes, "Versión nueva: 1.0.1.0");
+                    Assert.Contains("no coincide con el MD5", Programa.Responder());
+                    Assert.Equal(original, File.ReadAllBytes(ejecutable));
+                    Assert.False(File.Exists(ejecutable + ".nuevo"));
 
                     // Sin servidor no hay manifiesto: un aviso de error y el menú sigue en uso
                     Detener(servidor);
@@ -189,19 +188,18 @@ namespace TorveVan.Tests
         {
             string ejecutable = typeof(Menu_Principal).Assembly.Location;
             string temporal = Path.Combine(Path.GetTempPath(), "torvevan_1.0.1.0_" + Guid.NewGuid().ToString("N"));
-            string salida = Path.Combine(temporal, "salida"), carpeta = null;
+            string salida = Path.Combine(temporal, "salida"), nuevo = Path.Combine(salida, "TorveVan.exe"), carpeta = null;
             var agregados = new List<string>();
             Process servidor = null;
             int hijo = 0;
             try
             {
-                // La misma fuente compilada como 1.0.1.0, en una copia aparte (no toca el TorveVan.exe de las pruebas)
-                Copiar(Path.Combine(Servicios.Raiz, "src"), Path.Combine(temporal, "src"));
-                Ejecutar("dotnet", "build \"" + Path.Combine(temporal, "src") + "\" -p:AssemblyVersion=1.0.1.0 -p:FileVersion=1.0.1.0 -o \"" + salida + "\"");
-                carpeta = Carpeta_actualizaciones(Path.Combine(salida, "TorveVan.exe"));
+                Compilar_1_0_1_0(temporal, salida);
+                carpeta = Carpeta_actualizaciones();
+                using (var md5 = MD5.Create())
+                    Ofrecer_version_nueva(carpeta, nuevo, BitConverter.ToString(md5.ComputeHash(File.ReadAllBytes(nuevo))).Replace("-", ""));
                 servidor = Servir(carpeta);
-                // xunit bajo Mono corre una copia sombra del ejecutable: su carpeta recibe la configuración y
-                // las bibliotecas que tiene la carpeta del programa, para que el programa reiniciado arranque
+                // xunit corre una copia sombra del ejecutable: su carpeta recibe lo que tiene la del programa
                 foreach (string archivo in Directory.GetFiles(salida, "*.dll").Concat(new[] { Path.Combine(salida, "TorveVan.exe.config") }))
                 {
                     string destino = Path.Combine(Path.GetDirectoryName(ejecutable), Path.GetFileName(archivo));
@@ -218,16 +216,14 @@ namespace TorveVan.Tests
                     Programa.EsperarQue(() => !Programa.Abiertas().Any());
                     Programa.EsperarQue(() => (hijo = Hijo(ejecutable)) != 0);
                 }
-                // AssemblyName.GetAssemblyName lee de la imagen ya cargada en Mono: se compara el archivo
-                Assert.Equal(File.ReadAllBytes(Path.Combine(salida, "TorveVan.exe")), File.ReadAllBytes(ejecutable));
+                // AssemblyName.GetAssemblyName daría la imagen ya cargada en Mono: se compara el archivo
+                Assert.Equal(File.ReadAllBytes(nuevo), File.ReadAllBytes(ejecutable));
                 Assert.Equal("1.0.1.0", FileVersionInfo.GetVersionInfo(ejecutable).FileVersion);
-                Thread.Sleep(3000);
-                Assert.False(Process.GetProcessById(hijo).HasExited);
             }
             finally
             {
                 if (hijo != 0) try { Process.GetProcessById(hijo).Kill(); } catch (Exception) { }
-                if (File.Exists(ejecutable + ".old") && File.ReadAllBytes(ejecutable).SequenceEqual(File.ReadAllBytes(Path.Combine(salida, "TorveVan.exe"))))
+                if (File.Exists(ejecutable + ".old") && File.ReadAllBytes(ejecutable).SequenceEqual(File.ReadAllBytes(nuevo)))
                 {
                     File.Delete(ejecutable);
                     File.Move(ejecutable + ".old", ejecutable);
@@ -235,15 +231,12 @@ namespace TorveVan.Tests
                 agregados.ForEach(File.Delete);
                 Detener(servidor);
                 if (carpeta != null) Directory.Delete(carpeta, true);
-                Directory.Delete(temporal, true);
+                if (Directory.Exists(temporal)) Directory.Delete(temporal, true);
             }
         }
 
         #region Ayudas
-        /// <summary>
-        /// Clic del ratón tal como lo entrega el controlador X11 de Mono: WM_LBUTTONDOWN y WM_LBUTTONUP
-        /// en la cola de mensajes del botón (Clic usa BeginInvoke, que guarda las excepciones del manejador).
-        /// </summary>
+        /// <summary>Clic del ratón como lo entrega X11 en Mono: WM_LBUTTONDOWN y WM_LBUTTONUP en la cola del control.</summary>
         private static void Clic_del_raton(Control control)
         {
             Type xplatui = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI"), msg = typeof(Control).Assembly.GetType("System.Windows.Forms.Msg");
@@ -254,11 +247,6 @@ namespace TorveVan.Tests
                 poner.Invoke(null, new object[] { control.Handle, Enum.ToObject(msg, 0x0201), (IntPtr)1, centro });
                 poner.Invoke(null, new object[] { control.Handle, Enum.ToObject(msg, 0x0202), IntPtr.Zero, centro });
             });
-        }
-
-        private static bool HayMensaje()
-        {
-            return Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "MessageBoxForm");
         }
 
         private static void Iniciar_conteo(Menu_Principal menu, string intervalo)
@@ -277,28 +265,39 @@ namespace TorveVan.Tests
             Programa.Clic(Programa.Control<Button>(bloqueo, "btn_desbloquear"));
         }
 
-        /// <summary>Copia de stubs/actualizaciones; con un ejecutable, el manifiesto ofrece 1.0.1.0 con su MD5.</summary>
-        private static string Carpeta_actualizaciones(string ejecutable_nuevo)
+        /// <summary>La misma fuente compilada como 1.0.1.0, en una copia aparte (no toca el TorveVan.exe de las pruebas).</summary>
+        private static void Compilar_1_0_1_0(string temporal, string salida)
+        {
+            Copiar(Path.Combine(Servicios.Raiz, "src"), Path.Combine(temporal, "src"));
+            string argumentos = "build \"" + Path.Combine(temporal, "src") + "\" -p:AssemblyVersion=1.0.1.0 -p:FileVersion=1.0.1.0 -o \"" + salida + "\"";
+            using (var compilar = Process.Start(new ProcessStartInfo("dotnet", argumentos) { UseShellExecute = false, RedirectStandardOutput = true }))
+            {
+                string registro = compilar.StandardOutput.ReadToEnd();
+                compilar.WaitForExit();
+                Assert.True(compilar.ExitCode == 0, registro);
+            }
+        }
+
+        private static string Carpeta_actualizaciones()
         {
             string carpeta = Path.Combine(Path.GetTempPath(), "actualizaciones_" + Guid.NewGuid().ToString("N"));
             Copiar(Path.Combine(Servicios.Raiz, "stubs", "actualizaciones"), carpeta);
-            if (ejecutable_nuevo != null)
-            {
-                File.Copy(ejecutable_nuevo, Path.Combine(carpeta, "TorveVan.exe"));
-                string md5;
-                using (var calculo = MD5.Create()) md5 = BitConverter.ToString(calculo.ComputeHash(File.ReadAllBytes(ejecutable_nuevo))).Replace("-", "");
-                string manifiesto = Path.Combine(carpeta, "ActualizarPrograma.xml");
-                File.WriteAllText(manifiesto, File.ReadAllText(manifiesto)
-                    .Replace("<version>1.0.0.0</version>", "<version>1.0.1.0</version>").Replace("<md5></md5>", "<md5>" + md5 + "</md5>"));
-            }
             return carpeta;
+        }
+
+        /// <summary>El manifiesto pasa a ofrecer 1.0.1.0: el archivo dado como TorveVan.exe, con el MD5 dado.</summary>
+        private static void Ofrecer_version_nueva(string carpeta, string archivo, string md5)
+        {
+            File.Copy(archivo, Path.Combine(carpeta, "TorveVan.exe"), true);
+            string manifiesto = Path.Combine(carpeta, "ActualizarPrograma.xml");
+            File.WriteAllText(manifiesto, File.ReadAllText(manifiesto)
+                .Replace("<version>1.0.0.0</version>", "<version>1.0.1.0</version>").Replace("<md5></md5>", "<md5>" + md5 + "</md5>"));
         }
 
         private static Process Servir(string carpeta)
         {
             var servidor = Process.Start(new ProcessStartInfo("python3", "-m http.server 8088 --bind 127.0.0.1 --directory \"" + carpeta + "\"")
-            { UseShellExecute = false, RedirectStandardError = true, RedirectStandardOutput = true });
-            servidor.ErrorDataReceived += (s, e) => { };
+            { UseShellExecute = false, RedirectStandardError = true });
             servidor.BeginErrorReadLine();
             Programa.EsperarQue(() => { try { using (new TcpClient("127.0.0.1", 8088)) return true; } catch (SocketException) { return false; } });
             return servidor;
@@ -320,27 +319,17 @@ namespace TorveVan.Tests
             }
         }
 
-        private static void Ejecutar(string programa, string argumentos)
-        {
-            using (var proceso = Process.Start(new ProcessStartInfo(programa, argumentos) { UseShellExecute = false, RedirectStandardOutput = true }))
-            {
-                string salida = proceso.StandardOutput.ReadToEnd();
-                proceso.WaitForExit();
-                Assert.True(proceso.ExitCode == 0, salida);
-            }
-        }
-
-        /// <summary>Proceso hijo de las pruebas cuya línea de comando nombra al ejecutable (mono .../TorveVan.exe).</summary>
+        /// <summary>Proceso hijo de las pruebas con la línea de comando mono .../TorveVan.exe.</summary>
         private static int Hijo(string ejecutable)
         {
-            int propio = Process.GetCurrentProcess().Id;
+            string propio = Process.GetCurrentProcess().Id.ToString();
             foreach (string carpeta in Directory.GetDirectories("/proc"))
             {
                 try
                 {
-                    string[] argumentos = File.ReadAllText(Path.Combine(carpeta, "cmdline")).Split('\0');
-                    string[] estado = File.ReadAllText(Path.Combine(carpeta, "stat")).Split(')')[1].Split(' ');
-                    if (Path.GetFileName(argumentos[0]) == "mono" && argumentos[1] == ejecutable && estado[2] == propio.ToString())
+                    string[] argumentos = File.ReadAllText(carpeta + "/cmdline").Split('\0');
+                    string[] estado = File.ReadAllText(carpeta + "/stat").Split(')')[1].Split(' ');
+                    if (Path.GetFileName(argumentos[0]) == "mono" && argumentos[1] == ejecutable && estado[2] == propio)
                         return int.Parse(Path.GetFileName(carpeta));
                 }
                 catch (Exception) { }

@@ -28,28 +28,28 @@ namespace TorveVan.Tests
             {
                 Panel panel = Programa.Control<Panel>(menu, "panel_preferencia_usuario");
                 Label usuario = Programa.Control<Label>(menu, "lbl_usuario");
-                Func<string> estado = () => Programa.Leer(menu, () => panel.Height + (Programa.Control<GroupBox>(menu, "gb_cambiar_clave").Visible ? " clave" : "")
-                    + (Programa.Control<GroupBox>(menu, "gb_fuente").Visible ? " fuente" : ""));
+                int minimo = Programa.Leer(menu, () => panel.MinimumSize.Height);
+                Func<string> estado = () => Programa.Leer(menu, () => (panel.Visible ? "visible " : "oculto ") + panel.Height
+                    + (Programa.Control<GroupBox>(menu, "gb_cambiar_clave").Visible ? " clave" : "") + (Programa.Control<GroupBox>(menu, "gb_fuente").Visible ? " fuente" : ""));
 
-                // Tras la carga el panel queda cerrado (y oculto)
-                Programa.EsperarQue(() => Programa.Leer(menu, () => panel.Height == 0 && !panel.Visible));
-                // El clic solo arranca el deslizamiento: los ticks lo abren hasta MaximumSize
-                Assert.True(Programa.Leer(menu, () => { Programa.Llamar(usuario, "OnClick", EventArgs.Empty); return panel.Visible && panel.Height == 0; }));
-                Esperar_estado(estado, "221");
+                // Tras la carga el panel queda cerrado y oculto; el clic solo arranca el deslizamiento
+                Esperar_estado(estado, "oculto " + minimo);
+                Assert.Equal("visible " + minimo, Programa.Leer(menu, () => { Programa.Llamar(usuario, "OnClick", EventArgs.Empty); return estado(); }));
+                Esperar_estado(estado, "visible 221");
                 Assert.Equal(221, Programa.Leer(menu, () => panel.MaximumSize.Height));
 
-                Clic_enlace(Programa.Control<LinkLabel>(menu, "lbl_cambiar_clave"));
-                Esperar_estado(estado, "343 clave");
-                Clic_enlace(Programa.Control<LinkLabel>(menu, "lbl_cambiar_clave"));
-                Esperar_estado(estado, "221");
-                Clic_enlace(Programa.Control<LinkLabel>(menu, "label_fuente_tamano"));
-                Esperar_estado(estado, "343 fuente");
-                Clic_enlace(Programa.Control<LinkLabel>(menu, "label_fuente_tamano"));
-                Esperar_estado(estado, "221");
+                Clic_enlace(menu, "lbl_cambiar_clave");
+                Esperar_estado(estado, "visible 343 clave");
+                Clic_enlace(menu, "lbl_cambiar_clave");
+                Esperar_estado(estado, "visible 221");
+                Clic_enlace(menu, "label_fuente_tamano");
+                Esperar_estado(estado, "visible 343 fuente");
+                Clic_enlace(menu, "label_fuente_tamano");
+                Esperar_estado(estado, "visible 221");
 
                 // El segundo clic en el nombre lo cierra hasta su mínimo, sin ocultarlo
                 Programa.Clic(usuario);
-                Programa.EsperarQue(() => Programa.Leer(menu, () => panel.Height == panel.MinimumSize.Height && panel.Visible));
+                Esperar_estado(estado, "visible " + minimo);
             }
         }
 
@@ -68,7 +68,7 @@ namespace TorveVan.Tests
 
                 Programa.Leer(menu, () =>
                 {
-                    List<Label> etiquetas = Todos<Label>(Programa.Control<Panel>(menu, "panel_superior"))
+                    var etiquetas = Todos<Label>(Programa.Control<Panel>(menu, "panel_superior"))
                         .Where(l => l.Controls.Count == 0 && !(l.Parent.Parent is MenuExpandible)).ToList();
                     Assert.Contains(Programa.Control<Label>(menu, "lbl_usuario"), etiquetas);
                     Assert.All(etiquetas, l => Assert.Equal("Times New Roman 12 Bold", Descripcion(l.Font)));
@@ -77,7 +77,7 @@ namespace TorveVan.Tests
                     Assert.Equal("Times New Roman 11 Bold", Descripcion(menus[0].FuenteTituloMenu));
                     Assert.Equal("Times New Roman 11 Regular", Descripcion(menus[4].FuenteTituloMenu));
 
-                    List<LinkLabel> opciones = Todos<LinkLabel>(Programa.Control<Control>(menu, "flowPanel_principal")).ToList();
+                    var opciones = Todos<LinkLabel>(Programa.Control<Control>(menu, "flowPanel_principal")).ToList();
                     Assert.NotEmpty(opciones);
                     Assert.All(opciones, l => Assert.Equal("Times New Roman 10 Regular", Descripcion(l.Font)));
                     return 0;
@@ -93,7 +93,7 @@ namespace TorveVan.Tests
                         new Font(otra, 36), new Rectangle(0, 0, 600, 60), lista.Items.IndexOf(fuente), DrawItemState.None, Color.Black, Color.White))));
                     int propio = Ancho_tinta(g => g.DrawString(fuente, new Font(fuente, 36), Brushes.Black, 2, 0));
                     int ajeno = Ancho_tinta(g => g.DrawString(fuente, new Font(otra, 36), Brushes.Black, 2, 0));
-                    Assert.True(dibujado == propio && dibujado != ajeno, combo + " " + fuente + ": " + dibujado + " " + propio + " " + ajeno);
+                    Assert.True(dibujado == propio && dibujado != ajeno, $"{combo} {fuente}: {dibujado} {propio} {ajeno}");
                 }
             }
         }
@@ -105,24 +105,23 @@ namespace TorveVan.Tests
             using (Programa.Entrar("ADMIN", "admin123", out menu))
             {
                 Panel preferencias = Programa.Control<Panel>(menu, "panel_preferencia_usuario");
-                Image fondo = Programa.Leer(menu, () => preferencias.BackgroundImage);
+                Func<Image> imagen = () => Programa.Leer(menu, () => preferencias.BackgroundImage);
+                Image fondo = imagen();
 
-                // Aqua no tiene imagen de fondo: el panel de preferencias conserva la suya
+                // Aqua no tiene imagen de fondo: el panel de preferencias conserva la suya; SeaGreen la cambia
                 Elegir(menu, "combo_color_menu_superior", Color.Aqua);
-                Assert.Equal(Color.Aqua.ToArgb(), Programa.Leer(menu, () => Programa.Control<Panel>(menu, "panel_superior").BackColor.ToArgb()));
-                Assert.Same(fondo, Programa.Leer(menu, () => preferencias.BackgroundImage));
+                Assert.Equal(Color.Aqua.ToArgb(), Fondo(menu, "panel_superior"));
+                Assert.Same(fondo, imagen());
                 Elegir(menu, "combo_color_menu_superior", Color.SeaGreen);
-                Assert.Equal(Color.SeaGreen.ToArgb(), Programa.Leer(menu, () => Programa.Control<Panel>(menu, "panel_superior").BackColor.ToArgb()));
-                Assert.NotSame(fondo, Programa.Leer(menu, () => preferencias.BackgroundImage));
-
+                Assert.Equal(Color.SeaGreen.ToArgb(), Fondo(menu, "panel_superior"));
+                Assert.NotSame(fondo, imagen());
                 Elegir(menu, "combo_color_menu_lateral", Color.Crimson);
-                Assert.Equal(Color.Crimson.ToArgb(), Programa.Leer(menu, () => Programa.Control<Panel>(menu, "panel_principal").BackColor.ToArgb()));
+                Assert.Equal(Color.Crimson.ToArgb(), Fondo(menu, "panel_principal"));
 
-                Assert.Equal(1, menu.tema_seleccionado);
+                Assert.Equal(1, Programa.Leer(menu, () => menu.tema_seleccionado));
                 Elegir(menu, "combo_hover_menu", Color.Gold);
                 Assert.Equal(7, Programa.Leer(menu, () => menu.tema_seleccionado));
-                Assert.All(Programa.Leer(menu, () => (MenuExpandible[])Programa.Campo(menu, "menu_expandibles")),
-                    m => Assert.Equal(Color.Gold.ToArgb(), Programa.Leer(menu, () => m.ColorHoverMenu.ToArgb())));
+                Assert.Equal(new[] { Color.Gold.ToArgb() }, Hover_menus(menu));
             }
         }
 
@@ -132,15 +131,14 @@ namespace TorveVan.Tests
             Menu_Principal menu;
             using (Programa.Entrar("ADMIN", "admin123", out menu))
             {
-                Estilo_Visual_Menu temas = Elegir_tema(menu, null, "pb_tema3", "btn_aceptar");
+                Elegir_tema(menu, "pb_tema3", "btn_aceptar");
                 Assert.Equal(3, Programa.Leer(menu, () => menu.tema_seleccionado));
-                Assert.Equal("SeaGreen", Programa.Leer(menu, () => ((TorveVan.Clases.Combo_Colores)Programa.Control<ComboBox>(menu, "combo_hover_menu")).SelectedText));
-                Assert.All(Programa.Leer(menu, () => (MenuExpandible[])Programa.Campo(menu, "menu_expandibles")),
-                    m => Assert.Equal(Color.SeaGreen.ToArgb(), Programa.Leer(menu, () => m.ColorHoverMenu.ToArgb())));
+                Assert.Equal("SeaGreen", Nombre_color(menu, "combo_hover_menu"));
+                Assert.Equal(new[] { Color.SeaGreen.ToArgb() }, Hover_menus(menu));
 
-                Elegir_tema(menu, temas, "rb_tema5", "btn_cancelar");
+                Elegir_tema(menu, "rb_tema5", "btn_cancelar");
                 Assert.Equal(3, Programa.Leer(menu, () => menu.tema_seleccionado));
-                Assert.Equal(Color.SeaGreen.ToArgb(), Programa.Leer(menu, () => menu.Controls.Find("BVRE", true).OfType<MenuExpandible>().First().ColorHoverMenu.ToArgb()));
+                Assert.Equal(new[] { Color.SeaGreen.ToArgb() }, Hover_menus(menu));
             }
         }
 
@@ -154,45 +152,53 @@ namespace TorveVan.Tests
                 // Cyan y Aqua comparten valor: el nombre guardado distingue cuál se eligió
                 Elegir(menu, "combo_color_menu_lateral", Color.Cyan);
                 Elegir(menu, "combo_tamano_fuente_msuperior", 11);
-                Elegir_tema(menu, null, "rb_tema3", "btn_aceptar");
-                Programa.EsperarQue(() => Programa.Leer(menu, () => menu.tema_seleccionado) == 3);
+                Elegir_tema(menu, "rb_tema3", "btn_aceptar");
             }
             Assert.True(File.Exists(archivo_XML));
 
             using (Programa.Entrar("ADMIN", "admin123", out menu))
             {
-                Programa.Leer(menu, () =>
-                {
-                    Assert.Equal("SeaGreen", ((TorveVan.Clases.Combo_Colores)Programa.Control<ComboBox>(menu, "combo_color_menu_superior")).SelectedText);
-                    Assert.Equal("Cyan", ((TorveVan.Clases.Combo_Colores)Programa.Control<ComboBox>(menu, "combo_color_menu_lateral")).SelectedText);
-                    Assert.Equal(Color.SeaGreen.ToArgb(), Programa.Control<Panel>(menu, "panel_superior").BackColor.ToArgb());
-                    Assert.Equal(Color.Cyan.ToArgb(), Programa.Control<Panel>(menu, "panel_principal").BackColor.ToArgb());
-                    Assert.Equal(11, Programa.Control<ComboBox>(menu, "combo_tamano_fuente_msuperior").SelectedItem);
-                    Assert.Equal(11f, Programa.Control<Label>(menu, "lbl_usuario").Font.Size);
-                    Assert.Equal(3, menu.tema_seleccionado);
-                    Assert.Equal(Color.SeaGreen.ToArgb(), ((MenuExpandible[])Programa.Campo(menu, "menu_expandibles"))[0].ColorHoverMenu.ToArgb());
-                    return 0;
-                });
+                Assert.Equal("SeaGreen", Nombre_color(menu, "combo_color_menu_superior"));
+                Assert.Equal("Cyan", Nombre_color(menu, "combo_color_menu_lateral"));
+                Assert.Equal(Color.SeaGreen.ToArgb(), Fondo(menu, "panel_superior"));
+                Assert.Equal(Color.Cyan.ToArgb(), Fondo(menu, "panel_principal"));
+                Assert.Equal(11, Programa.Leer(menu, () => Programa.Control<ComboBox>(menu, "combo_tamano_fuente_msuperior").SelectedItem));
+                Assert.Equal(11f, Programa.Leer(menu, () => Programa.Control<Label>(menu, "lbl_usuario").Font.Size));
+                Assert.Equal(3, Programa.Leer(menu, () => menu.tema_seleccionado));
+                Assert.Equal(new[] { Color.SeaGreen.ToArgb() }, Hover_menus(menu));
             }
         }
 
-        /// <summary>
-        /// Clic del usuario en un enlace de las secciones: estos enlaces atienden Click, no
-        /// LinkClicked (Programa.Clic levanta LinkClicked en un LinkLabel).
-        /// </summary>
-        private static void Clic_enlace(LinkLabel enlace)
+        private static int Fondo(Menu_Principal menu, string panel)
         {
-            Programa.Hacer(enlace, () => Programa.Llamar(enlace, "OnClick", EventArgs.Empty));
+            return Programa.Leer(menu, () => Programa.Control<Panel>(menu, panel).BackColor.ToArgb());
         }
 
-        /// <summary>Espera el estado dado; si no llega, falla mostrando el estado en que quedó.</summary>
+        private static string Nombre_color(Menu_Principal menu, string combo)
+        {
+            return Programa.Leer(menu, () => ((TorveVan.Clases.Combo_Colores)Programa.Control<ComboBox>(menu, combo)).SelectedText);
+        }
+
+        /// <summary>Los distintos colores hover de los menús expandibles.</summary>
+        private static int[] Hover_menus(Menu_Principal menu)
+        {
+            return Programa.Leer(menu, () => ((MenuExpandible[])Programa.Campo(menu, "menu_expandibles")).Select(m => m.ColorHoverMenu.ToArgb()).Distinct().ToArray());
+        }
+
+        /// <summary>Clic en un enlace de sección: atienden Click (Programa.Clic levanta LinkClicked).</summary>
+        private static void Clic_enlace(Menu_Principal menu, string enlace)
+        {
+            Programa.Hacer(menu, () => Programa.Llamar(Programa.Control<LinkLabel>(menu, enlace), "OnClick", EventArgs.Empty));
+        }
+
+        /// <summary>Espera el estado dado; si no llega, falla mostrando el que quedó.</summary>
         private static void Esperar_estado(Func<string> estado, string esperado)
         {
             try { Programa.EsperarQue(() => estado() == esperado, 10000); }
             catch (TimeoutException) { Assert.Equal(esperado, estado()); }
         }
 
-        /// <summary>Elige en el combo el elemento dado, como lo haría el usuario en la lista.</summary>
+        /// <summary>Elige en el combo el elemento dado, como el usuario en la lista.</summary>
         private static void Elegir(Menu_Principal menu, string combo, object elemento)
         {
             Programa.Leer(menu, () =>
@@ -205,17 +211,15 @@ namespace TorveVan.Tests
             });
         }
 
-        /// <summary>Abre el selector de temas con btn_seleccionar_tema, marca una opción y lo cierra con el botón dado.</summary>
-        private static Estilo_Visual_Menu Elegir_tema(Menu_Principal menu, Estilo_Visual_Menu anterior, string opcion, string boton)
+        /// <summary>Abre el selector con btn_seleccionar_tema, marca una opción y lo cierra con el botón dado.</summary>
+        private static void Elegir_tema(Menu_Principal menu, string opcion, string boton)
         {
             int actual = Programa.Leer(menu, () => menu.tema_seleccionado);
             // El botón está en el panel de preferencias: se abre con el nombre del usuario
-            Panel panel = Programa.Control<Panel>(menu, "panel_preferencia_usuario");
-            if (!Programa.Leer(menu, () => panel.Visible))
+            if (!Programa.Leer(menu, () => Programa.Control<Panel>(menu, "panel_preferencia_usuario").Visible))
                 Programa.Clic(Programa.Control<Label>(menu, "lbl_usuario"));
-            Programa.EsperarQue(() => Programa.Leer(menu, () => panel.Visible && panel.Height == 221));
             Programa.Clic(Programa.Control<Button>(menu, "btn_seleccionar_tema"));
-            Estilo_Visual_Menu temas = Programa.Ventana<Estilo_Visual_Menu>(f => f != anterior);
+            Estilo_Visual_Menu temas = Programa.Ventana<Estilo_Visual_Menu>();
             Programa.Leer(temas, () =>
             {
                 // Se abre con el tema actual marcado y con el color del menú superior de fondo
@@ -226,8 +230,8 @@ namespace TorveVan.Tests
             });
             Programa.Clic(Programa.Control<Control>(temas, opcion));
             Programa.Clic(Programa.Control<Button>(temas, boton));
-            Programa.EsperarQue(() => !Programa.Abiertas().Contains(temas));
-            return temas;
+            // Listo cuando btn_seleccionar_tema_Click terminó (el hilo de la interfaz salió de su ShowDialog)
+            Programa.EsperarQue(() => !Programa.Leer(menu, () => new System.Diagnostics.StackTrace().ToString().Contains("btn_seleccionar_tema_Click")));
         }
 
         private static IEnumerable<C> Todos<C>(Control contenedor) where C : Control
@@ -244,7 +248,7 @@ namespace TorveVan.Tests
             return fuente.Name + " " + fuente.Size + " " + fuente.Style;
         }
 
-        /// <summary>Ancho en píxeles de lo que se dibujó en oscuro sobre un fondo blanco.</summary>
+        /// <summary>Ancho en píxeles de lo dibujado en oscuro sobre blanco.</summary>
         private static int Ancho_tinta(Action<Graphics> dibujar)
         {
             using (var imagen = new Bitmap(600, 60))
