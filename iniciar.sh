@@ -22,4 +22,4 @@ fi
 sleep 3
 cd src/bin/Debug/net48
 mkdir -p "Chat Log" "Sesiones Chat"
-MONO_IOMAP=all FONTCONFIG_FILE="$RAIZ/stubs/fonts.conf" mono TorveVan.exe
+MONO_IOMAP=all FONTCONFIG_FILE="$RAIZ/stubs/fonts.conf" ALSA_CONFIG_PATH="$RAIZ/stubs/asound.conf" mono TorveVan.exe

@@ -15,4 +15,5 @@ fi
 trap 'pkill -f "stubs/Servidor(Sql|Chat)/bin" || true; [ -n "$XVFB" ] && kill $XVFB || true' EXIT
 export MONO_IOMAP=all
 export FONTCONFIG_FILE="$PWD/stubs/fonts.conf"
-dotnet test tests/TorveVan.Tests "$@"
+export ALSA_CONFIG_PATH="$PWD/stubs/asound.conf"
+dotnet test tests/TorveVan.Tests --logger "console;verbosity=normal" "$@"

@@ -140,6 +140,7 @@ namespace TorveVan.Tests
             });
             Assert.Contains("se exportó correctamente", Programa.Responder());
             Assert.Equal(new[] { "", "Julia-->Hasta luego" }, File.ReadAllLines(ruta));
+            Directory.Delete(Path.GetDirectoryName(ruta), true);
 
             string registro = Path.Combine(Environment.CurrentDirectory, "Chat Log", "Chat Log - (" + DateTime.Now.ToString("ddMMyyyy") + ").txt");
             File.Delete(registro);

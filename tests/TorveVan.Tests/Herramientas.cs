@@ -269,7 +269,8 @@ namespace TorveVan.Tests
         private static void Compilar_1_0_1_0(string temporal, string salida)
         {
             Copiar(Path.Combine(Servicios.Raiz, "src"), Path.Combine(temporal, "src"));
-            string argumentos = "build \"" + Path.Combine(temporal, "src") + "\" -p:AssemblyVersion=1.0.1.0 -p:FileVersion=1.0.1.0 -o \"" + salida + "\"";
+            // Sin servidores de compilación: heredarían la salida redirigida y ReadToEnd no terminaría
+            string argumentos = "build --disable-build-servers \"" + Path.Combine(temporal, "src") + "\" -p:AssemblyVersion=1.0.1.0 -p:FileVersion=1.0.1.0 -o \"" + salida + "\"";
             using (var compilar = Process.Start(new ProcessStartInfo("dotnet", argumentos) { UseShellExecute = false, RedirectStandardOutput = true }))
             {
                 string registro = compilar.StandardOutput.ReadToEnd();
@@ -305,7 +306,7 @@ namespace TorveVan.Tests
 
         private static void Detener(Process proceso)
         {
-            if (proceso != null && !proceso.HasExited) { proceso.Kill(); proceso.WaitForExit(); }
+            if (proceso != null && !proceso.HasExited) { proceso.Kill(); proceso.WaitForExit(5000); }
         }
 
         private static void Copiar(string origen, string destino)

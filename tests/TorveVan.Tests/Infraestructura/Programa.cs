@@ -82,7 +82,8 @@ namespace TorveVan.Tests
 
         public static F Ventana<F>(Func<F, bool> filtro = null) where F : Form
         {
-            return Esperar(() => Abiertas().OfType<F>().LastOrDefault(f => Leer(f, () => f.Visible) && (filtro == null || filtro(f))));
+            // InvokeRequired: Mono ya sabe en qué hilo vive la ventana (si no, Invoke correría aquí).
+            return Esperar(() => Abiertas().OfType<F>().LastOrDefault(f => f.InvokeRequired && Leer(f, () => f.Visible) && (filtro == null || filtro(f))));
         }
 
         public static T Leer<T>(Control control, Func<T> funcion)
@@ -141,21 +142,23 @@ namespace TorveVan.Tests
             return (C)formulario.Controls.Find(nombre, true).FirstOrDefault() ?? (C)Campo(formulario, nombre);
         }
 
-        /// <summary>Cierra todo lo que quedó abierto, contestando Sí a cada pregunta.</summary>
+        /// <summary>
+        /// Cierra todo lo que quedó abierto, de la ventana más nueva a la más vieja (si Login se
+        /// cierra antes que el menú, Mono no sale de su Application.Run), contestando Sí a cada pregunta.
+        /// </summary>
         public void Dispose()
         {
             DateTime limite = DateTime.Now.AddMilliseconds(Espera);
             while (hilo.IsAlive && DateTime.Now < limite)
             {
-                foreach (Form f in Abiertas().Where(f => !f.IsDisposed))
+                Form f = Abiertas().LastOrDefault(v => !v.IsDisposed && v.InvokeRequired);
+                try
                 {
-                    try
-                    {
-                        if (f.GetType().Name == "MessageBoxForm") Hacer(f, () => f.DialogResult = DialogResult.Yes);
-                        else if (f.Modal || f.TopLevel) Hacer(f, () => f.Close());
-                    }
-                    catch (InvalidOperationException) { }
+                    if (f == null) { }
+                    else if (f.GetType().Name == "MessageBoxForm") Hacer(f, () => f.DialogResult = DialogResult.Yes);
+                    else Hacer(f, () => f.Close());
                 }
+                catch (InvalidOperationException) { }
                 hilo.Join(300);
             }
         }

@@ -70,7 +70,7 @@ namespace TorveVan.Tests
 
         private static void Detener(ref Process proceso)
         {
-            if (proceso != null && !proceso.HasExited) { proceso.Kill(); proceso.WaitForExit(); }
+            if (proceso != null && !proceso.HasExited) { proceso.Kill(); proceso.WaitForExit(5000); }
             proceso = null;
         }
     }
