@@ -25,13 +25,7 @@ namespace TorveVan.Tests
         {
             using (var programa = Programa.Iniciar())
             {
-                Login login = Programa.Ventana<Login>();
-                Programa.Hacer(login, () =>
-                {
-                    Programa.Control<TextBox>(login, "txt_usuario").Text = "ADMIN";
-                    Programa.Control<TextBox>(login, "txt_password").Text = "clave-errada";
-                    Programa.Control<Button>(login, "btn_entrar").PerformClick();
-                });
+                Login login = Programa.Escribir_acceso("ADMIN", "clave-errada");
                 Assert.Contains("incorrectos", Programa.Responder());
                 Assert.True(Programa.Leer(login, () => login.Visible));
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using Funciones_Comunes.Clases;
 using Xunit;
@@ -15,10 +14,8 @@ namespace TorveVan.Tests
     /// </summary>
     public class Chat : IDisposable
     {
-        private readonly List<Form> previas = Programa.Abiertas().ToList();
         private readonly List<Menu_Principal> otros = new List<Menu_Principal>();
         private Programa programa;
-        private Menu_Principal principal;
 
         public Chat()
         {
@@ -164,8 +161,8 @@ namespace TorveVan.Tests
         #region Ayudantes
         private Menu_Principal Entrar()
         {
+            Menu_Principal principal;
             programa = Programa.Entrar("ADMIN", "admin123", out principal);
-            Listo(principal);
             return principal;
         }
 
@@ -184,41 +181,14 @@ namespace TorveVan.Tests
             });
             Menu_Principal menu = Programa.Ventana<Menu_Principal>(m => m != primero && !otros.Contains(m));
             otros.Add(menu);
-            Listo(menu);
+            Programa.Esperar_carga(menu);
             return menu;
         }
 
-        // Mono anota el hilo de la ventana después de Load; hasta entonces Invoke corre en el hilo
-        // que llama. Se espera a que lo tenga y a que Menu_Load haya terminado.
-        private static void Listo(Menu_Principal menu)
-        {
-            Programa.EsperarQue(() => menu.InvokeRequired && Programa.Leer(menu, () => (bool)Programa.Campo(menu, "invocar_funcion_temas")));
-        }
-
-        /// <summary>
-        /// Cierra, de la última a la primera, las ventanas de los otros usuarios, los avisos y la
-        /// principal (Sí a desconectar), y espera a que termine el hilo. Si Login se cierra mientras
-        /// el menú sigue abierto, Application.Run de Mono espera un WM_QUIT que no llega; y lo que
-        /// queda abierto al terminar el hilo se queda en OpenForms.
-        /// </summary>
+        /// <summary>Cierra, de la más nueva a la más vieja, lo que abrió la prueba (Sí a desconectar).</summary>
         public void Dispose()
         {
-            if (programa == null) return;
-            var avisos = Programa.Abiertas().OfType<Notificacion_Popup_Chat>().Where(n => !previas.Contains(n));
-            foreach (Form f in otros.Concat<Form>(avisos).Concat(new[] { principal }))
-            {
-                try { Programa.Hacer(f, () => f.Close()); }
-                catch (InvalidOperationException) { continue; }   // el aviso ya se cerró solo
-                DateTime limite = DateTime.Now.AddMilliseconds(Programa.Espera);
-                while (Programa.Abiertas().Contains(f) && DateTime.Now < limite)
-                {
-                    foreach (Form caja in Programa.Abiertas().Where(c => c.GetType().Name == "MessageBoxForm" && !previas.Contains(c) && c.IsHandleCreated))
-                        Programa.Hacer(caja, () => caja.DialogResult = DialogResult.Yes);
-                    Thread.Sleep(100);
-                }
-            }
-            ((Thread)Programa.Campo(programa, "hilo")).Join(Programa.Espera);
-            programa.Dispose();
+            programa?.Dispose();
         }
 
         private static T C<T>(Form f, string nombre) where T : Control { return Programa.Control<T>(f, nombre); }

@@ -65,10 +65,7 @@ namespace TorveVan.Tests
 
                     Programa.Clic(Programa.Control<Control>(menu, "cerrar_sesion"));
                     Programa.Responder(DialogResult.Yes);
-                    Login login = Programa.Ventana<Login>();
-                    Programa.Hacer(login, () => Programa.Control<TextBox>(login, "txt_usuario").Text = "ADMIN");
-                    Programa.Hacer(login, () => Programa.Control<TextBox>(login, "txt_password").Text = "admin123");
-                    Programa.Clic(Programa.Control<Button>(login, "btn_entrar"));
+                    Programa.Escribir_acceso("ADMIN", "admin123");
                     Assert.Contains("incorrectos", Programa.Responder());
                     programa.Acceder("ADMIN", "nueva456");
                 }

@@ -150,13 +150,7 @@ namespace TorveVan.Tests
             {
                 using (var programa = Programa.Iniciar())
                 {
-                    Login login = Programa.Ventana<Login>();
-                    Programa.Hacer(login, () =>
-                    {
-                        Programa.Control<TextBox>(login, "txt_usuario").Text = "ADMIN";
-                        Programa.Control<TextBox>(login, "txt_password").Text = "admin123";
-                        Programa.Control<Button>(login, "btn_entrar").PerformClick();
-                    });
+                    Programa.Escribir_acceso("ADMIN", "admin123");
                     // Se contesta cada aviso hasta que el menú principal terminó de cargar
                     var titulos = new List<string>();
                     object siguiente;

@@ -41,6 +41,15 @@ namespace TorveVan.Tests
 
         public Menu_Principal Acceder(string usuario, string clave)
         {
+            Escribir_acceso(usuario, clave);
+            Menu_Principal menu = Ventana<Menu_Principal>();
+            Esperar_carga(menu);
+            return menu;
+        }
+
+        /// <summary>Escribe usuario y clave en la ventana de acceso y pulsa Entrar.</summary>
+        public static Login Escribir_acceso(string usuario, string clave)
+        {
             Login login = Ventana<Login>();
             Hacer(login, () =>
             {
@@ -48,10 +57,16 @@ namespace TorveVan.Tests
                 Control<TextBox>(login, "txt_password").Text = clave;
                 Control<Button>(login, "btn_entrar").PerformClick();
             });
-            Menu_Principal menu = Ventana<Menu_Principal>();
-            // El menú está listo cuando Menu_Load terminó (invocar_funcion_temas queda en true).
-            Esperar(() => Leer(menu, () => (bool)Campo(menu, "invocar_funcion_temas")) ? menu : null);
-            return menu;
+            return login;
+        }
+
+        /// <summary>
+        /// El menú está listo cuando Mono ya anotó su hilo (lo hace después de Load; hasta entonces
+        /// Invoke correría en el hilo que llama) y Menu_Load terminó (invocar_funcion_temas en true).
+        /// </summary>
+        public static void Esperar_carga(Menu_Principal menu)
+        {
+            EsperarQue(() => menu.InvokeRequired && Leer(menu, () => (bool)Campo(menu, "invocar_funcion_temas")));
         }
 
         public static IEnumerable<Form> Abiertas()
