@@ -165,7 +165,7 @@ namespace TorveVan.Tests
                     Assert.False(File.Exists(ejecutable + ".nuevo"));
 
                     // Sin servidor no hay manifiesto: un aviso de error y el menú sigue en uso
-                    Detener(servidor);
+                    Servicios.Detener(servidor);
                     Programa.Clic(buscar);
                     Assert.Contains("No se pudo consultar el archivo de actualizaciones", Programa.Responder());
                     var bvre = Programa.Control<MenuExpandible>(menu, "BVRE");
@@ -175,7 +175,7 @@ namespace TorveVan.Tests
             }
             finally
             {
-                Detener(servidor);
+                Servicios.Detener(servidor);
                 Directory.Delete(carpeta, true);
             }
         }
@@ -226,7 +226,7 @@ namespace TorveVan.Tests
                     File.Move(ejecutable + ".old", ejecutable);
                 }
                 agregados.ForEach(File.Delete);
-                Detener(servidor);
+                Servicios.Detener(servidor);
                 if (carpeta != null) Directory.Delete(carpeta, true);
                 if (Directory.Exists(temporal)) Directory.Delete(temporal, true);
             }
@@ -299,11 +299,6 @@ namespace TorveVan.Tests
             servidor.BeginErrorReadLine();
             Programa.EsperarQue(() => { try { using (new TcpClient("127.0.0.1", 8088)) return true; } catch (SocketException) { return false; } });
             return servidor;
-        }
-
-        private static void Detener(Process proceso)
-        {
-            if (proceso != null && !proceso.HasExited) { proceso.Kill(); proceso.WaitForExit(5000); }
         }
 
         private static void Copiar(string origen, string destino)

@@ -70,8 +70,13 @@ namespace TorveVan.Tests
 
         private static void Detener(ref Process proceso)
         {
-            if (proceso != null && !proceso.HasExited) { proceso.Kill(); proceso.WaitForExit(5000); }
+            Detener(proceso);
             proceso = null;
+        }
+
+        public static void Detener(Process proceso)
+        {
+            if (proceso != null && !proceso.HasExited) { proceso.Kill(); proceso.WaitForExit(5000); }
         }
     }
 }
