@@ -7,7 +7,8 @@ RAIZ="$PWD"
 dotnet build src
 dotnet build stubs/ServidorSql
 dotnet build stubs/ServidorChat
-dotnet stubs/ServidorSql/bin/Debug/net10.0/ServidorSql.dll --puerto 14330 --esquema "$PWD/src/Base_de_Datos/TorveVan.sql" &
+# La base se guarda en stubs/ServidorSql/TorveVan.db y dura de un inicio al siguiente
+dotnet stubs/ServidorSql/bin/Debug/net10.0/ServidorSql.dll --puerto 14330 --esquema "$PWD/src/Base_de_Datos/TorveVan.sql" --archivo "$PWD/stubs/ServidorSql/TorveVan.db" &
 SQL=$!
 dotnet stubs/ServidorChat/bin/Debug/net10.0/ServidorChat.dll 5050 &
 CHAT=$!

@@ -11,9 +11,13 @@ if [ -z "$DISPLAY" ]; then
     export DISPLAY=:97
     sleep 1
 fi
-# Los sustitutos que arrancan las pruebas se detienen al terminar.
-trap 'pkill -f "stubs/Servidor(Sql|Chat)/bin" || true; [ -n "$XVFB" ] && kill $XVFB || true' EXIT
+# Las pruebas corren en una sesión propia: al terminar se detiene su grupo de procesos (con los
+# sustitutos que arrancaron, y solo esos) y el Xvfb propio.
+trap '[ -n "$PRUEBAS" ] && kill -- -$PRUEBAS 2>/dev/null; [ -n "$XVFB" ] && kill $XVFB || true' EXIT
+trap 'exit 130' INT TERM
 export MONO_IOMAP=all
 export FONTCONFIG_FILE="$PWD/stubs/fonts.conf"
 export ALSA_CONFIG_PATH="$PWD/stubs/asound.conf"
-dotnet test tests/TorveVan.Tests --logger "console;verbosity=normal" "$@"
+setsid dotnet test tests/TorveVan.Tests --logger "console;verbosity=normal" "$@" &
+PRUEBAS=$!
+wait $PRUEBAS

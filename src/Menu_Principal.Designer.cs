@@ -227,7 +227,7 @@ namespace TorveVan
             this.sub_menu(this.RH_MnuReportes, "RH_MnuReportes", "Reportes", 25, this.flowLayoutPanel8, "flowLayoutPanel8");
             this.seccion_menu(this.BVRE, "BVRE", "Reloj", global::TorveVan.Properties.Resources.RLTema1, this.flowLayoutPanel9, "flowLayoutPanel9",
                 this.RE_MnuMantenimientos, this.RE_MnuProcesos, this.RE_MnuReportes);
-            this.sub_menu(this.RE_MnuMantenimientos, "RE_MnuMantenimientos", "Mantenimientos", 223, this.flowLayoutPanel10, "flowLayoutPanel10",
+            this.sub_menu(this.RE_MnuMantenimientos, "RE_MnuMantenimientos", "Mantenimientos", 241, this.flowLayoutPanel10, "flowLayoutPanel10",
                 this.enlace_menu(this.RE_MnuMantenimientosHojaHoras, "RE_MnuMantenimientosHojaHoras", "Hoja de Horas", this.RE_MnuMantenimientosHojaHoras_LinkClicked),
                 this.enlace_menu(this.RE_MnuMantenimientosMaster, "RE_MnuMantenimientosMaster", "Master", this.RE_MnuMantenimientosMaster_LinkClicked),
                 this.enlace_menu(this.RE_MnuMantenimientosTurnos, "RE_MnuMantenimientosTurnos", "Turnos", this.RE_MnuMantenimientosTurnos_LinkClicked),
@@ -237,11 +237,11 @@ namespace TorveVan
                 this.enlace_menu(this.RE_MnuMantenimientosTipoTurno, "RE_MnuMantenimientosTipoTurno", "Tipos de Turnos", this.RE_MnuMantenimientosTipoTurno_LinkClicked),
                 this.enlace_menu(this.RE_MnuMantenimientosTipoHoras, "RE_MnuMantenimientosTipoHoras", "Tipos de Horas", this.RE_MnuMantenimientosTipoHoras_LinkClicked),
                 this.enlace_menu(this.RE_MnuMantenimientosRutasReloj, "RE_MnuMantenimientosRutasReloj", "Rutas del Reloj", this.RE_MnuMantenimientosRutasReloj_LinkClicked));
-            this.sub_menu(this.RE_MnuProcesos, "RE_MnuProcesos", "Procesos", 91, this.flowLayoutPanel11, "flowLayoutPanel11",
+            this.sub_menu(this.RE_MnuProcesos, "RE_MnuProcesos", "Procesos", 97, this.flowLayoutPanel11, "flowLayoutPanel11",
                 this.enlace_menu(this.RE_MnuProcesosTransferirPonches, "RE_MnuProcesosTransferirPonches", "Transferir Ponches", this.RE_MnuProcesosTransferirPonches_LinkClicked),
                 this.enlace_menu(this.RE_MnuProcesosProcesarPonches, "RE_MnuProcesosProcesarPonches", "Procesar Ponches", this.RE_MnuProcesosProcesarPonches_LinkClicked),
                 this.enlace_menu(this.RE_MnuProcesosCierreDiario, "RE_MnuProcesosCierreDiario", "Cierre Diario", this.RE_MnuProcesosCierreDiario_LinkClicked));
-            this.sub_menu(this.RE_MnuReportes, "RE_MnuReportes", "Reportes", 333, this.flowLayoutPanel12, "flowLayoutPanel12",
+            this.sub_menu(this.RE_MnuReportes, "RE_MnuReportes", "Reportes", 361, this.flowLayoutPanel12, "flowLayoutPanel12",
                 this.enlace_menu(this.RE_MnuReportesAsistencia, "RE_MnuReportesAsistencia", "Asistencia", this.RE_MnuReportesAsistencia_LinkClicked),
                 this.enlace_menu(this.RE_MnuReportesEmpleadosPresentes, "RE_MnuReportesEmpleadosPresentes", "Empleados Presentes", this.RE_MnuReportesEmpleadosPresentes_LinkClicked),
                 this.enlace_menu(this.RE_MnuReportesTardanza, "RE_MnuReportesTardanza", "Tardanzas", this.RE_MnuReportesTardanza_LinkClicked),
@@ -258,7 +258,7 @@ namespace TorveVan
                 this.enlace_menu(this.RE_MnuReportesHoursSummary, "RE_MnuReportesHoursSummary", "Resumen de Horas", this.RE_MnuReportesHoursSummary_LinkClicked));
             this.seccion_menu(this.BVSE, "BVSE", "Setup", global::TorveVan.Properties.Resources.STTema1, this.flowLayoutPanel13, "flowLayoutPanel13",
                 this.SE_MnuMantenimientos, this.SE_MnuProcesos, this.SE_MnuReportes);
-            this.sub_menu(this.SE_MnuMantenimientos, "SE_MnuMantenimientos", "Mantenimientos", 91, this.flowLayoutPanel15, "flowLayoutPanel15",
+            this.sub_menu(this.SE_MnuMantenimientos, "SE_MnuMantenimientos", "Mantenimientos", 97, this.flowLayoutPanel15, "flowLayoutPanel15",
                 this.enlace_menu(this.SE_MnuMantenimientosCalendarioDiasFeriados, "SE_MnuMantenimientosCalendarioDiasFeriados", "Calendario de Días Feriados", this.SE_MnuMantenimientosCalendarioDiasFeriados_LinkClicked),
                 this.enlace_menu(this.SE_MnuMantenimientosCalendarioPeriodoTrabajo, "SE_MnuMantenimientosCalendarioPeriodoTrabajo", "Calendario de Período de Trabajo", this.SE_MnuMantenimientosCalendarioPeriodoTrabajo_LinkClicked),
                 this.enlace_menu(this.SE_MnuMantenimientosTipoPago, "SE_MnuMantenimientosTipoPago", "Tipos de Pago", this.SE_MnuMantenimientosTipoPago_LinkClicked));
@@ -702,7 +702,9 @@ namespace TorveVan
             flow.WrapContents = false;
         }
 
-        //Opción (enlace) de un sub-menú
+        //Opción (enlace) de un sub-menú. Alto 24: con el relleno de 2 cabe una línea del tamaño 12,
+        //el mayor de la lista de tamaños (Mono no dibuja el texto que no cabe). Un sub-menú abierto
+        //mide 25 + 24 por opción.
         private LinkLabel enlace_menu(LinkLabel enlace, string nombre, string texto, LinkLabelLinkClickedEventHandler manejador)
         {
             enlace.ActiveLinkColor = Color.SteelBlue;
@@ -711,7 +713,7 @@ namespace TorveVan
             enlace.Margin = new Padding(35, 0, 0, 0);
             enlace.Name = nombre;
             enlace.Padding = new Padding(2);
-            enlace.Size = new Size(233, 22);
+            enlace.Size = new Size(233, 24);
             enlace.TabStop = true;
             enlace.Text = texto;
             enlace.LinkClicked += manejador;

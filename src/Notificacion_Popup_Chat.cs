@@ -27,11 +27,13 @@ namespace TorveVan
             tm_cerrar.Start();
         }
 
-        //Pasado el tiempo la notificación se cierra sola
+        //Pasado el tiempo la notificación se cierra sola. Mientras otra ventana es modal Mono rechaza
+        //el cierre: entonces se desecha directamente
         private void tm_cerrar_Tick(object sender, EventArgs e)
         {
             tm_cerrar.Stop();
             Close();
+            if (!IsDisposed) Dispose();
         }
     }
 }

@@ -3,12 +3,13 @@
 // Habla la parte del protocolo TDS 7.4 que usa el cliente System.Data.SqlClient de Mono
 // (PRELOGIN sin cifrado, LOGIN7 con cualquier usuario, lotes SQL, RPC sp_executesql y
 // Asp_Configuracion_MenuMcs, BeginTransaction/Commit/Rollback) y ejecuta las sentencias en
-// una base SQLite en memoria (Microsoft.Data.Sqlite) creada al iniciar a partir del script
+// una base SQLite (Microsoft.Data.Sqlite) creada a partir del script
 // src/Base_de_Datos/TorveVan.sql (sus CREATE TABLE e INSERT; el CREATE PROCEDURE se omite:
 // el procedimiento tiene su equivalente en C# en SesionTds.cs).
 //
-// Uso: dotnet run -- [--puerto 14330] [--esquema ../../src/Base_de_Datos/TorveVan.sql]
-// Escucha solo en 127.0.0.1. La base vive mientras viva el proceso.
+// Uso: dotnet run -- [--puerto 14330] [--esquema ../../src/Base_de_Datos/TorveVan.sql] [--archivo TorveVan.db]
+// Escucha solo en 127.0.0.1. Sin --archivo la base está en memoria y vive mientras viva el
+// proceso; con él se guarda en ese archivo, y el script se carga solo cuando el archivo es nuevo.
 
 using System.Net;
 using System.Net.Sockets;
@@ -20,26 +21,31 @@ namespace ServidorSql
 {
     public static class Programa
     {
-        // Base en memoria compartida por todas las conexiones del proceso
-        public const string CadenaSqlite = "Data Source=TORVEVAN;Mode=Memory;Cache=Shared";
+        // Base compartida por todas las conexiones del proceso: en memoria, o el archivo de --archivo
+        public static string CadenaSqlite = "Data Source=TORVEVAN;Mode=Memory;Cache=Shared";
 
         public static int Main(string[] args)
         {
             int puerto = 14330;
             string esquema = Path.Combine("..", "..", "src", "Base_de_Datos", "TorveVan.sql");
+            string archivo = null;
             for (int i = 0; i + 1 < args.Length; i += 2)
             {
                 if (args[i] == "--puerto") puerto = int.Parse(args[i + 1]);
                 else if (args[i] == "--esquema") esquema = args[i + 1];
+                else if (args[i] == "--archivo") archivo = args[i + 1];
             }
 
             // Los varchar que envía el cliente vienen en la página de códigos 1252
             Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
 
+            bool nueva = archivo == null || !File.Exists(archivo);
+            if (archivo != null) CadenaSqlite = new SqliteConnectionStringBuilder { DataSource = archivo }.ToString();
+
             // Esta conexión queda abierta toda la vida del proceso: mantiene viva la base en memoria
             var guardian = new SqliteConnection(CadenaSqlite);
             guardian.Open();
-            cargar_esquema(guardian, File.ReadAllText(esquema));
+            if (nueva) cargar_esquema(guardian, File.ReadAllText(esquema));
 
             var escucha = new TcpListener(IPAddress.Loopback, puerto);
             escucha.Start();

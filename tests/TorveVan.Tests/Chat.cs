@@ -67,6 +67,12 @@ namespace TorveVan.Tests
             Assert.Contains(Programa.Abiertas().OfType<Notificacion_Popup_Chat>(), n => n.Text == "Carla");
             Assert.Equal("2", Texto(b, "lbl_notificacion"));
             Assert.True(Programa.Leer(b, () => C<Label>(b, "lbl_notificacion").Visible));
+
+            // Con un MessageBox abierto cuando se cumple su tiempo, el aviso se cierra igual.
+            Enviar(b, "");
+            Programa.Esperar(() => Programa.Abiertas().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm"));
+            Programa.EsperarQue(() => !Programa.Abiertas().OfType<Notificacion_Popup_Chat>().Any(), 10000);
+            Assert.Contains("Debe escribir un mensaje.", Programa.Responder());
         }
 
         [Fact]

@@ -83,6 +83,17 @@ namespace TorveVan.Tests
                     return 0;
                 });
 
+                // Con el tamaño mayor de la lista cada opción tiene alto para su línea (si no, Mono no
+                // la dibuja) y cabe en su sub-menú abierto
+                Elegir(menu, "combo_tamano_fuente_itemsMenu", 12);
+                Programa.Leer(menu, () =>
+                {
+                    Assert.All(Todos<LinkLabel>(Programa.Control<Control>(menu, "flowPanel_principal")), l =>
+                        Assert.True(l.Font.Size == 12 && l.Height - l.Padding.Vertical >= l.Font.Height
+                            && l.Parent.Top + l.Bottom <= ((MenuExpandible)l.Parent.Parent).AlturaExpandida, l.Name + " " + l.Height + " " + l.Bottom));
+                    return 0;
+                });
+
                 // Cada nombre de la lista se dibuja con su propia fuente
                 foreach (string combo in new[] { "combo_fuente_menu_superior", "combo_fuente_menu_lateral", "combo_fuente_itemsMenu" })
                 foreach (string fuente in new[] { "Arial", "Times New Roman" })
