@@ -71,6 +71,7 @@ namespace TorveVan.Tests
             // Con un MessageBox abierto cuando se cumple su tiempo, el aviso se cierra igual.
             Enviar(b, "");
             Programa.Esperar(() => Programa.Abiertas().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm"));
+            Assert.NotEmpty(Programa.Abiertas().OfType<Notificacion_Popup_Chat>());
             Programa.EsperarQue(() => !Programa.Abiertas().OfType<Notificacion_Popup_Chat>().Any(), 10000);
             Assert.Contains("Debe escribir un mensaje.", Programa.Responder());
         }
