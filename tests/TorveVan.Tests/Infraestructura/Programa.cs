@@ -133,7 +133,11 @@ namespace TorveVan.Tests
                 && (contiene == null || TextoMensaje(f).Contains(contiene))));
             string texto = TextoMensaje(caja);
             Hacer(caja, () => caja.DialogResult = respuesta);
-            EsperarQue(() => !Abiertas().Contains(caja));
+            // Se sigue cuando la caja ya no está en pantalla, como la ve el usuario. Mono la quita de
+            // OpenForms al fijar DialogResult, pero su bucle modal sigue hasta el próximo mensaje de
+            // ventana y solo entonces destruye su ventana; lo que se mande antes corre dentro de ese
+            // bucle (un Close del menú desde su FormClosing lo oculta sin preguntar ni cerrar).
+            EsperarQue(() => !Abiertas().Contains(caja) && !caja.IsHandleCreated);
             return texto;
         }
 
