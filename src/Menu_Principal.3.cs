@@ -224,8 +224,9 @@ namespace TorveVan
         {
             e.DrawBackground();
             string fuente = combo_fuente_menu_superior.Items[e.Index].ToString();
-            System.Drawing.Font f = new System.Drawing.Font(fuente, e.Font.Size);
-            e.Graphics.DrawString(fuente, f, new SolidBrush(e.ForeColor), e.Bounds.Left + 2, e.Bounds.Top);
+            using (System.Drawing.Font f = new System.Drawing.Font(fuente, e.Font.Size))
+            using (SolidBrush brocha = new SolidBrush(e.ForeColor))
+                e.Graphics.DrawString(fuente, f, brocha, e.Bounds.Left + 2, e.Bounds.Top);
             e.DrawFocusRectangle();
         }
 
@@ -253,8 +254,9 @@ namespace TorveVan
         {
             e.DrawBackground();
             string fuente = combo_fuente_menu_lateral.Items[e.Index].ToString();
-            System.Drawing.Font f = new System.Drawing.Font(fuente, e.Font.Size);
-            e.Graphics.DrawString(fuente, f, new SolidBrush(e.ForeColor), e.Bounds.Left + 2, e.Bounds.Top);
+            using (System.Drawing.Font f = new System.Drawing.Font(fuente, e.Font.Size))
+            using (SolidBrush brocha = new SolidBrush(e.ForeColor))
+                e.Graphics.DrawString(fuente, f, brocha, e.Bounds.Left + 2, e.Bounds.Top);
             e.DrawFocusRectangle();
         }
 
@@ -286,9 +288,10 @@ namespace TorveVan
             // Get the item text
             e.DrawBackground();
             string fuente = combo_fuente_itemsMenu.Items[e.Index].ToString();
-            System.Drawing.Font f = new System.Drawing.Font(fuente, e.Font.Size);
             // Draw the text
-            e.Graphics.DrawString(fuente, f, new SolidBrush(e.ForeColor), e.Bounds.Left + 2, e.Bounds.Top);
+            using (System.Drawing.Font f = new System.Drawing.Font(fuente, e.Font.Size))
+            using (SolidBrush brocha = new SolidBrush(e.ForeColor))
+                e.Graphics.DrawString(fuente, f, brocha, e.Bounds.Left + 2, e.Bounds.Top);
             e.DrawFocusRectangle();
         }
 

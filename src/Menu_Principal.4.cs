@@ -664,7 +664,7 @@ namespace TorveVan
         private void eliminar_archivos_chat_temporales()
         {
             #region Recorrer archivo de usuario y eliminar del directorio particular
-            string nombre = mi_usuario.Substring(0, 1) + "*";
+            string nombre = mi_usuario + " - chat con *";
 
             string lugar = Environment.CurrentDirectory + "\\Sesiones Chat\\";
 
@@ -740,15 +740,17 @@ namespace TorveVan
         {
             tiempo_iniciar_zumbido.Enabled = false;
             
+            //Devolvamos el panel y el botón a su sitio si el efecto quedó a mitad de la vuelta
             panel_chat.Location = new Point(
-                panel_chat.Location.X,
-                panel_chat.Location.Y
+                panel_chat.Location.X - (localizacion == 1 || localizacion == 2 ? 5 : 0),
+                panel_chat.Location.Y - (localizacion >= 2 ? 5 : 0)
             );
             
             btn_chat.Location = new Point(
-                btn_chat.Location.X,
-                btn_chat.Location.Y
+                btn_chat.Location.X - (localizacion == 1 || localizacion == 2 ? 5 : 0),
+                btn_chat.Location.Y - (localizacion >= 2 ? 5 : 0)
             );
+            localizacion = 0;
             
             tiempo_detener_zumbido.Enabled = false;
         }
@@ -824,10 +826,9 @@ namespace TorveVan
                 intervalo = cantidad_tiempo * factor_multiplicador;
                 TimeSpan span = TimeSpan.FromMilliseconds(intervalo);
                 aplicacion_inactiva.TiempoInactividad = span;
-                if (!aplicacion_inactiva.EstaCorriendo)
-                        aplicacion_inactiva.Iniciar();
-                    else
-                        aplicacion_inactiva.Detener();
+                if (aplicacion_inactiva.EstaCorriendo)
+                    aplicacion_inactiva.Detener();
+                aplicacion_inactiva.Iniciar();
             }
             else {
                 MessageBox.Show("Por favor ingrese cualquier número positivo distinto de cero.", "AVISO", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -927,13 +928,13 @@ namespace TorveVan
         #region Funcion Cerrar Sesion actual
         private void cerrar_sesion_actual()
         {
-            validar_cerrar = false;
-
             if(conectado)
             {
                 DialogResult resultado = MessageBox.Show("El chat esta conectado.\n\n¿Esta seguro que desea Desconectar el Chat y Cerrar la Sesión?", "Desconectar Chat y Cerrar la Sesión", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 if (resultado == DialogResult.Yes)
                 {
+                    validar_cerrar = false;
+
                     #region Guardemos un registro log (cada vez que un usuario cierre la sesión o desconecte el chat)
                     if (!string.IsNullOrEmpty(txt_mensajes_recibidos.Text))
                     guardar_log();
@@ -967,6 +968,7 @@ namespace TorveVan
                     DialogResult resultado = MessageBox.Show("Actualmente existen formularios abiertos.\n\n¿Esta seguro que desea Cerrar la Sesión?", "AVISO - CERRAR SESIÓN", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                     if (resultado == DialogResult.Yes)
                     {
+                        validar_cerrar = false;
                         this.Hide();
                         Login login_usuario = new Login();
                         if (aplicacion_inactiva.EstaCorriendo)
@@ -983,6 +985,7 @@ namespace TorveVan
                     DialogResult resultado = MessageBox.Show("¿Esta seguro que desea Cerrar la Sesión?", "AVISO - CERRAR SESIÓN", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                     if (resultado == DialogResult.Yes)
                     {
+                        validar_cerrar = false;
                         this.Hide();
                         Login login_usuario = new Login();
                         if (aplicacion_inactiva.EstaCorriendo)

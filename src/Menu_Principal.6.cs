@@ -79,8 +79,8 @@ namespace TorveVan
         {
             using (SolidBrush brocha_polygon = new SolidBrush(System.Drawing.Color.SteelBlue))
             using (SolidBrush brocha_polygon_2 = new SolidBrush(System.Drawing.Color.Green))
+            using (Graphics graficos = panel.CreateGraphics())
             {
-                Graphics graficos = panel.CreateGraphics();
                 // Value 0 draws the blue band, 1 draws the green band, and any other value draws
                 // nothing.
                 switch (dibujo)
@@ -152,11 +152,11 @@ namespace TorveVan
             string UTF8varlen = Encoding.UTF8.GetString(utf8Bytes);
             string UnicodeVarLen = Encoding.Unicode.GetString(unicodeBytes);
 
-            // Calling ToString on a byte array gives its type name, not its contents.
+            // BitConverter.ToString shows each byte in hexadecimal.
             MessageBox.Show("CLAVE CODIFICADA\n\n Clave Original: " + txt_calve.Text
-                 + "\nBytes ASCII: " + asciiBytes.ToString() + "  ASCII String: " + ASCIIvarlen
-                 + "\nBytes UTF8: " + utf8Bytes.ToString() + "  UTF8 String: " + UTF8varlen
-                 + "\nBytes UNICODE: " + unicodeBytes.ToString() + "  UNICODE String: " + UnicodeVarLen
+                 + "\nBytes ASCII: " + BitConverter.ToString(asciiBytes) + "  ASCII String: " + ASCIIvarlen
+                 + "\nBytes UTF8: " + BitConverter.ToString(utf8Bytes) + "  UTF8 String: " + UTF8varlen
+                 + "\nBytes UNICODE: " + BitConverter.ToString(unicodeBytes) + "  UNICODE String: " + UnicodeVarLen
                  );
         }
         private void procedure_insertar_calve(byte[] clave)
@@ -228,9 +228,9 @@ namespace TorveVan
         #endregion
         private String tiempo_relativo(DateTime fecha)
         {
-            // Subtracts ticks with no time zone conversion against UtcNow. Math.Abs then makes a
-            // date ahead of now read the same as one behind it.
-            TimeSpan diferencia_fecha = new TimeSpan(DateTime.UtcNow.Ticks - fecha.Ticks);
+            // Subtracts ticks with no time zone conversion against UtcNow. Duration then makes a
+            // date ahead of now read the same as one behind it, counts included.
+            TimeSpan diferencia_fecha = new TimeSpan(DateTime.UtcNow.Ticks - fecha.Ticks).Duration();
             Double diferencia_segundos = Math.Abs(diferencia_fecha.TotalSeconds);
             // Thresholds in seconds are 60, 120, 2700 (45 min), 5400 (90 min), 86400 (1 day),
             // 172800 (2 days), 2592000 (30 days) and 31104000 (360 days). Under each bound the

@@ -158,11 +158,14 @@ namespace TorveVan.Tests
             string sesiones = Path.Combine(Environment.CurrentDirectory, "Sesiones Chat");
             File.WriteAllText(Path.Combine(sesiones, "Julia - chat con Luis.txt"), "x");
             File.WriteAllText(Path.Combine(sesiones, "Kevin - chat con Luis.txt"), "x");
+            File.WriteAllText(Path.Combine(sesiones, "Jorge - chat con Luis.txt"), "x");
             Pulsar(a, "btn_desconectar");
             Assert.Contains("Desconectar el Chat", Programa.Responder(DialogResult.Yes));
             Programa.EsperarQue(() => Lista(b) == "" && Texto(b, "lbl_total_usuarios") == "0");
             Assert.False(File.Exists(Path.Combine(sesiones, "Julia - chat con Luis.txt")));
             Assert.True(File.Exists(Path.Combine(sesiones, "Kevin - chat con Luis.txt")));
+            // Otro usuario con la misma inicial conserva sus sesiones
+            Assert.True(File.Exists(Path.Combine(sesiones, "Jorge - chat con Luis.txt")));
         }
 
         #region Ayudantes

@@ -120,7 +120,7 @@ namespace TorveVan.Tests
         }
 
         [Fact]
-        public void El_intervalo_pide_un_numero_positivo_y_el_boton_detiene_el_conteo()
+        public void El_intervalo_pide_un_numero_positivo_y_uno_nuevo_reinicia_el_conteo()
         {
             Menu_Principal menu;
             using (Programa.Entrar("ADMIN", "admin123", out menu))
@@ -131,10 +131,13 @@ namespace TorveVan.Tests
                     Assert.Contains("Por favor ingrese cualquier número positivo", Programa.Responder());
                     Assert.False(Programa.Leer(menu, () => menu.aplicacion_inactiva.EstaCorriendo));
                 }
-                Iniciar_conteo(menu, "1");
+                Iniciar_conteo(menu, "30");
                 Assert.True(Programa.Leer(menu, () => menu.aplicacion_inactiva.EstaCorriendo));
-                Programa.Clic(Programa.Control<Button>(menu, "btn_configurar_tiempo"));
-                Assert.False(Programa.Leer(menu, () => menu.aplicacion_inactiva.EstaCorriendo));
+                // Un intervalo nuevo con el conteo corriendo lo vuelve a empezar con ese intervalo
+                Iniciar_conteo(menu, "40");
+                Assert.True(Programa.Leer(menu, () => menu.aplicacion_inactiva.EstaCorriendo));
+                Assert.Equal(TimeSpan.FromSeconds(40), Programa.Leer(menu, () => menu.aplicacion_inactiva.TiempoInactividad));
+                Programa.Hacer(menu, () => menu.aplicacion_inactiva.Detener());
             }
         }
 
