@@ -13,6 +13,8 @@ namespace TorveVan
         public Estilo_Visual_Menu(int tema)
         {
             InitializeComponent();
+            //El fondo es el color del menú superior, que puede ser Transparent
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             tema_actual = tema;
             crear_opciones_temas();
 

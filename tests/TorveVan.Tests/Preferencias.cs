@@ -150,6 +150,11 @@ namespace TorveVan.Tests
                 Elegir_tema(menu, "rb_tema5", "btn_cancelar");
                 Assert.Equal(3, Programa.Leer(menu, () => menu.tema_seleccionado));
                 Assert.Equal(new[] { Color.SeaGreen.ToArgb() }, Hover_menus(menu));
+
+                // Con el menú superior Transparent el selector se abre igual, con ese fondo
+                Elegir(menu, "combo_color_menu_superior", Color.Transparent);
+                Elegir_tema(menu, "rb_tema2", "btn_aceptar");
+                Assert.Equal(2, Programa.Leer(menu, () => menu.tema_seleccionado));
             }
         }
 
