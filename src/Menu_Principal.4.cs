@@ -807,6 +807,7 @@ namespace TorveVan
                     if (pantalla_bloqueo.sesion_nueva)
                     {
                         validar_cerrar = false;
+                        Close();
                     }
                     else
                     {

@@ -98,7 +98,7 @@ namespace TorveVan.Tests
         public void La_inactividad_bloquea_la_sesion_y_la_clave_del_usuario_la_desbloquea()
         {
             Menu_Principal menu;
-            using (Programa.Entrar("ADMIN", "admin123", out menu))
+            using (var programa = Programa.Entrar("ADMIN", "admin123", out menu))
             {
                 var restante = Programa.Control<Label>(menu, "lbl_restante");
                 Iniciar_conteo(menu, "5");
@@ -115,7 +115,12 @@ namespace TorveVan.Tests
                 Programa.EsperarQue(() => Programa.Leer(menu, () => menu.Visible));
                 Assert.True(Programa.Leer(menu, () => menu.aplicacion_inactiva.EstaCorriendo));
                 Assert.DoesNotContain(bloqueo, Programa.Abiertas());
-                Programa.Hacer(menu, () => menu.aplicacion_inactiva.Detener());
+
+                // Otra sesión desde el bloqueo: al cerrarla se cierra también la sesión bloqueada
+                Programa.Clic(Programa.Control<Button>(Programa.Ventana<Pantalla_Bloqueo>(), "btn_otra_sesion"));
+                Menu_Principal segundo = programa.Acceder("RELOJ01", "reloj123");
+                Programa.Hacer(segundo, () => segundo.Close());
+                Programa.EsperarQue(() => !Programa.Abiertas().Any());
             }
         }
 
