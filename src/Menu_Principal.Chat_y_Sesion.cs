@@ -13,7 +13,7 @@ using Funciones_Comunes.Clases;
 
 namespace TorveVan
 {
-    #region ActividadersionFramework
+    #region Chat Interno e Inactividad
     public partial class Menu_Principal : Form
     {
         #region Zumbido - Chat Interno
@@ -776,7 +776,7 @@ namespace TorveVan
                 actualizar_tiempo_pantalla(color_normal);
         }
 
-        private void aplicacion_inactiva_Deteneido(object sender, EventArgs e)
+        private void aplicacion_inactiva_Detenido(object sender, EventArgs e)
         {
         }
 
@@ -853,9 +853,9 @@ namespace TorveVan
             }
         }
 
-        void actualizar_tiempo_pantalla(Color colo_tiempo_restante)
+        void actualizar_tiempo_pantalla(Color color_tiempo_restante)
         {
-            lbl_restante.ForeColor = colo_tiempo_restante;
+            lbl_restante.ForeColor = color_tiempo_restante;
             lbl_restante.Text = aplicacion_inactiva.TiempoRestante.ToString();
             lbl_transcurrido.Text = aplicacion_inactiva.TiempoTranscurrido.ToString();
         }

@@ -117,26 +117,26 @@ namespace TorveVan
             alto = alto - radio;
             int x = ejex + ancho;
             int y = ejey + alto;
-            int multix = x - radio;
-            int multiy = y - radio;
-            int x2 = ejex + radio;
-            int y2 = ejey + radio;
-            int diametro1 = radio * 2;
-            int diametro2 = x - diametro1;
-            int diametro3 = y - diametro1;
+            int fin_recta_x = x - radio;
+            int fin_recta_y = y - radio;
+            int inicio_recta_x = ejex + radio;
+            int inicio_recta_y = ejey + radio;
+            int diametro = radio * 2;
+            int arco_derecho_x = x - diametro;
+            int arco_inferior_y = y - diametro;
             GraphicsPath camino = new GraphicsPath();
             camino.StartFigure();
             // The four arcs run clockwise from the top-left corner at 180, 270, 0 and 90 degrees,
             // each joined to the next by a straight edge. The order must stay so the path closes
             // as one outline.
-            camino.AddArc(ejex, ejey, diametro1, diametro1, 180, 90);
-            camino.AddLine(x2, ejey, multix, ejey);
-            camino.AddArc(diametro2, ejey, diametro1, diametro1, 270, 90);
-            camino.AddLine(x, y2, x, multiy);
-            camino.AddArc(diametro2, diametro3, diametro1, diametro1, 0, 90);
-            camino.AddLine(multix, y, x2, y);
-            camino.AddArc(ejex, diametro3, diametro1, diametro1, 90, 90);
-            camino.AddLine(ejex, multiy, ejex, y2);
+            camino.AddArc(ejex, ejey, diametro, diametro, 180, 90);
+            camino.AddLine(inicio_recta_x, ejey, fin_recta_x, ejey);
+            camino.AddArc(arco_derecho_x, ejey, diametro, diametro, 270, 90);
+            camino.AddLine(x, inicio_recta_y, x, fin_recta_y);
+            camino.AddArc(arco_derecho_x, arco_inferior_y, diametro, diametro, 0, 90);
+            camino.AddLine(fin_recta_x, y, inicio_recta_x, y);
+            camino.AddArc(ejex, arco_inferior_y, diametro, diametro, 90, 90);
+            camino.AddLine(ejex, fin_recta_y, ejex, inicio_recta_y);
             camino.CloseFigure();
             return camino;
         }

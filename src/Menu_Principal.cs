@@ -274,7 +274,7 @@ namespace TorveVan
             // before Load runs.
             aplicacion_inactiva.Iniciado += new EventHandler(aplicacion_inactiva_iniciado);
             aplicacion_inactiva.MarcarAsync += new EventHandler<TorveVan.Clases.MarcarEventos>(aplicacion_inactiva_MarcarAsync);
-            aplicacion_inactiva.Detenido += new EventHandler(aplicacion_inactiva_Deteneido);
+            aplicacion_inactiva.Detenido += new EventHandler(aplicacion_inactiva_Detenido);
             aplicacion_inactiva.Actividad += new EventHandler<TorveVan.Clases.EventosActividad>(aplicacion_inactiva_Actividad);
             aplicacion_inactiva.AdvertenciaAsync += new EventHandler(aplicacion_inactiva_AdvertenciaAsync);
             aplicacion_inactiva.InactivoAsync += new EventHandler(aplicacion_inactiva_InactivaAsync);
