@@ -128,8 +128,7 @@ namespace TorveVan
         #region Zumbido - Chat Interno - Eventos
         private void txt_enviar_mensaje_KeyPress(object sender, KeyPressEventArgs e)
         {
-            int key_ascii_value = (int)e.KeyChar;
-            if (key_ascii_value == (int)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 enviar_mensajes();
             }
@@ -219,7 +218,7 @@ namespace TorveVan
                     sw = new System.IO.StreamWriter(formdlg.FileName);
 
                     #region Escribir en el archivo todo el chat.
-                    foreach (Object linea in txt_mensajes_recibidos.Lines)
+                    foreach (string linea in txt_mensajes_recibidos.Lines)
                     {
                         sw.WriteLine(linea);
                     }
@@ -258,10 +257,8 @@ namespace TorveVan
                 TorveVan.Clases.Sonidos_Chat.reproducir_audio(TorveVan.Clases.Sonidos_Chat.tipos_de_sonidos.nuevo_usuario);
                 conectado = true;
 
-                var sender = new object();
-                LinkLabelLinkClickedEventArgs arg = null;
                 //Alternemos las opciones del chat
-                label_chat_opciones_LinkClicked(sender, arg);
+                label_chat_opciones_LinkClicked(this, null);
 
                 #region Enviemos el cursor directamente al text_message
                 txt_enviar_mensaje.Focus();
@@ -384,14 +381,14 @@ namespace TorveVan
                                 sw = new StreamWriter(lugar);
 
                                 #region Escribir en el archivo todo el chat.
-                                foreach (Object linea in txt_mensajes_recibidos.Lines)
+                                foreach (string linea in txt_mensajes_recibidos.Lines)
                                 {
                                     //Para solventar el problema de mostrar lineas vacias:
-                                    if (string.IsNullOrEmpty(linea.ToString())) { } else
+                                    if (!string.IsNullOrEmpty(linea))
                                     {
                                         //Cifremos la línea del chat
                                         string contenido_original_cifrado = funciones.cifrar_texto_AES(
-                                                                                                            Convert.ToString(linea), //Mensaje a cifrar
+                                                                                                            linea,                   //Mensaje a cifrar
                                                                                                             "Cifrar_Chat",           //Salt
                                                                                                             "Cifrar_Chat",           //Password
                                                                                                             "MD5",                   //Hash
@@ -527,7 +524,7 @@ namespace TorveVan
                 sw = new StreamWriter(lugar, true);
                 
                 #region Escribir en el archivo todo el chat.
-                foreach (Object linea in txt_mensajes_recibidos.Lines)
+                foreach (string linea in txt_mensajes_recibidos.Lines)
                 {
                     sw.WriteLine(linea);
                 }
@@ -541,7 +538,7 @@ namespace TorveVan
                 sw.WriteLine("Chat Log - (" + thisDay.ToString("ddMMyyyy") + ")");
 
                 #region Escribir en el archivo todo el chat.                        
-                foreach (Object linea in txt_mensajes_recibidos.Lines)
+                foreach (string linea in txt_mensajes_recibidos.Lines)
                 {
                     sw.WriteLine(linea);
                 }
@@ -575,14 +572,14 @@ namespace TorveVan
                             sw = new StreamWriter(lugar);
 
                             #region Escribir en el archivo todo el chat.                        
-                            foreach (Object linea in txt_mensajes_recibidos.Lines)
+                            foreach (string linea in txt_mensajes_recibidos.Lines)
                             {
                                 //Para solventar el problema de mostrar lineas vacias:
-                                if (string.IsNullOrEmpty(linea.ToString())) { } else
+                                if (!string.IsNullOrEmpty(linea))
                                 {
                                     //Cifremos la línea del chat
                                     string contenido_original_cifrado = funciones.cifrar_texto_AES(
-                                                                                                        Convert.ToString(linea), //Mensaje a cifrar
+                                                                                                        linea,                   //Mensaje a cifrar
                                                                                                         "Cifrar_Chat",           //Salt
                                                                                                         "Cifrar_Chat",           //Password
                                                                                                         "MD5",                   //Hash
@@ -627,7 +624,7 @@ namespace TorveVan
                         {
                             //Descifremos los mensajes con el mismo algoritmo con el cual los ciframos
                             string textoDescifrado = funciones.descifrar_texto_AES(
-                                                                                        Convert.ToString(line), //Mensaje a Descifrar
+                                                                                        line,                   //Mensaje a Descifrar
                                                                                         "Cifrar_Chat",          //Salt
                                                                                         "Cifrar_Chat",          //Password
                                                                                         "MD5",                  //Hash

@@ -363,16 +363,16 @@ namespace TorveVan
         private String validar_identificador_menu(string nombre)
         {
             String menu = String.Empty;
-            // TrimStart(null) removes leading whitespace only. The comparison is exact and
+            // TrimStart() removes leading whitespace only. The comparison is exact and
             // case-sensitive, and unrecognised titles return an empty code. "Utilitarios" and
             // "Salida" both map to UT.
-            if (nombre.TrimStart(null).Equals("Mantenimientos")) menu = "MT";
+            if (nombre.TrimStart().Equals("Mantenimientos")) menu = "MT";
             else
-                if (nombre.TrimStart(null).Equals("Procesos")) menu = "PP";
+                if (nombre.TrimStart().Equals("Procesos")) menu = "PP";
                 else
-                    if (nombre.TrimStart(null).Equals("Reportes")) menu = "RP";
+                    if (nombre.TrimStart().Equals("Reportes")) menu = "RP";
                     else
-                        if (nombre.TrimStart(null).Equals("Utilitarios") || nombre.TrimStart(null).Equals("Salida"))
+                        if (nombre.TrimStart().Equals("Utilitarios") || nombre.TrimStart().Equals("Salida"))
                             menu = "UT";
             return menu;
         }
@@ -387,8 +387,7 @@ namespace TorveVan
             try
             {
                 comando = @"select administrador from USUARIO where codigo_usuario =" + funciones.comillas_simples(usuario_logeado);
-                DataSet ds = new DataSet();
-                ds = funciones.ejecutar_sql(comando);
+                DataSet ds = funciones.ejecutar_sql(comando);
                 // When no row matches, administrador keeps its previous value. On error a message
                 // is shown and loading continues with that value. Only "S" is treated as
                 // administrator below.
@@ -426,8 +425,7 @@ namespace TorveVan
                 // This query is not wrapped in a try here. A database failure leaves the method
                 // with the exception, unlike the administrator lookup above, which only shows a
                 // message.
-                DataSet ds = new DataSet();
-                ds = funciones.ejecutar_sql(comando);
+                DataSet ds = funciones.ejecutar_sql(comando);
                 if (ds.Tables[0].Rows.Count > 0)
                 {
                     existe = true;
@@ -464,7 +462,7 @@ namespace TorveVan
                     // XYRP.
                     sp_menu_principal = sp_id_sistema.Substring(2, 2) + validar_identificador_menu(menus_principales[y].TituloMenu);
                     sp_codigo_opcion = menus_principales[y].Name;
-                    sp_descripcion = menus_principales[y].TituloMenu.TrimStart(null);
+                    sp_descripcion = menus_principales[y].TituloMenu.TrimStart();
                     //revisa si esta logeado el usuario administrador
                     if (administrador == "S")
                     {
@@ -484,8 +482,7 @@ namespace TorveVan
                     }
                     try
                     {
-                        DataSet ds = new DataSet();
-                        ds = funciones.ejecutar_sql(comando);
+                        DataSet ds = funciones.ejecutar_sql(comando);
                         if (ds.Tables[0].Rows.Count > 0)
                         {
                             existe = true;
@@ -552,8 +549,7 @@ namespace TorveVan
                     }
                     try
                     {
-                        DataSet ds = new DataSet();
-                        ds = funciones.ejecutar_sql(comando);
+                        DataSet ds = funciones.ejecutar_sql(comando);
                         if (ds.Tables[0].Rows.Count > 0)
                         {
                             existe = true;
