@@ -40,7 +40,7 @@ namespace TorveVan
                     gb_cambiar_clave.Visible = false;
                     lbl_cambiar_clave.Image = Properties.Resources.abajo;
                 }
-                pb_preferencia_usuario.Location = new Point(17, tiempo_expansion);
+                pb_preferencia_usuario.Location = new Point(17, 20);
                 lbl_preferencia_usuario.Location = new Point(139, 43);
             }
             else
@@ -191,17 +191,15 @@ namespace TorveVan
         }
 
         /// <summary>
-        /// Fills the three size combos with every whole size from 8 up to duracion_expansion
-        /// inclusive. With a bound of 12, each combo gets five entries, 8 to 12.
+        /// Fills the three size combos with every whole size from 8 up to 12 inclusive, five
+        /// entries in each combo.
         /// </summary>
         private void llenar_combos_tamano_fuente()
         {
             combo_tamano_fuente_msuperior.Items.Clear();
             combo_tamano_fuente_mlateral.Items.Clear();
             combo_tamano_fuente_itemsMenu.Items.Clear();
-            // A bound below 8 leaves the lists empty, and selecting index 0 below then throws
-            // ArgumentOutOfRangeException.
-            for (int i = 8; i <= duracion_expansion; i++)
+            for (int i = 8; i <= 12; i++)
             {
                 // The sizes are added as boxed ints; every Convert.ToInt32 on SelectedItem
                 // elsewhere relies on that.

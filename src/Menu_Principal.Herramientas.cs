@@ -144,10 +144,9 @@ namespace TorveVan
         #region --BUTTON--
         private void btn_generarClave_Click(object sender, EventArgs e)
         {
-            // TrimStart and TrimEnd with an empty array strip white space at both ends of the key.
-            byte[] asciiBytes = Encoding.ASCII.GetBytes(txt_calve.Text.TrimStart(new char[] { }).TrimEnd(new char[] { }).ToString());
-            byte[] utf8Bytes = Encoding.UTF8.GetBytes(txt_calve.Text.TrimStart(new char[] { }).TrimEnd(new char[] { }).ToString());
-            byte[] unicodeBytes = Encoding.Unicode.GetBytes(txt_calve.Text.TrimStart(new char[] { }).TrimEnd(new char[] { }).ToString());
+            byte[] asciiBytes = Encoding.ASCII.GetBytes(txt_calve.Text.Trim());
+            byte[] utf8Bytes = Encoding.UTF8.GetBytes(txt_calve.Text.Trim());
+            byte[] unicodeBytes = Encoding.Unicode.GetBytes(txt_calve.Text.Trim());
             string ASCIIvarlen = Encoding.ASCII.GetString(asciiBytes);
             string UTF8varlen = Encoding.UTF8.GetString(utf8Bytes);
             string UnicodeVarLen = Encoding.Unicode.GetString(unicodeBytes);
@@ -231,54 +230,53 @@ namespace TorveVan
             // Subtracts ticks with no time zone conversion against UtcNow. Duration then makes a
             // date ahead of now read the same as one behind it, counts included.
             TimeSpan diferencia_fecha = new TimeSpan(DateTime.UtcNow.Ticks - fecha.Ticks).Duration();
-            Double diferencia_segundos = Math.Abs(diferencia_fecha.TotalSeconds);
-            // Thresholds in seconds are 60, 120, 2700 (45 min), 5400 (90 min), 86400 (1 day),
-            // 172800 (2 days), 2592000 (30 days) and 31104000 (360 days). Under each bound the
-            // TimeSpan component equals the whole count.
-            if (diferencia_segundos < 60)
+            Double diferencia_segundos = diferencia_fecha.TotalSeconds;
+            // Thresholds are in seconds (MONTH is 30 days, so 12 * MONTH is 360 days). Under each
+            // bound the TimeSpan component equals the whole count.
+            if (diferencia_segundos < MINUTE)
             {
                 return diferencia_fecha.Seconds == 1 ?
                     "hace un segundo" :
-                    String.Concat(diferencia_fecha.Seconds, " hace segundos");
+                    diferencia_fecha.Seconds + " hace segundos";
             }
-            else if (diferencia_segundos < 120)
+            else if (diferencia_segundos < 2 * MINUTE)
             {
                 return "hace un minuto";
             }
-            else if (diferencia_segundos < 2700)
+            else if (diferencia_segundos < 45 * MINUTE)
             {
-                return String.Concat(diferencia_fecha.Minutes, " hace minutos");
+                return diferencia_fecha.Minutes + " hace minutos";
             }
-            else if (diferencia_segundos < 5400)
+            else if (diferencia_segundos < 90 * MINUTE)
             {
                 return "hace una hora";
 
             }
-            else if (diferencia_segundos < 86400)
+            else if (diferencia_segundos < 24 * HOUR)
             {
-                return String.Concat(diferencia_fecha.Hours, " horas atras");
+                return diferencia_fecha.Hours + " horas atras";
 
             }
-            else if (diferencia_segundos < 172800)
+            else if (diferencia_segundos < 48 * HOUR)
             {
                 return "ayer";
             }
-            else if (diferencia_segundos < 2592000)
+            else if (diferencia_segundos < 30 * DAY)
             {
-                return String.Concat(diferencia_fecha.Days, " hace días");
+                return diferencia_fecha.Days + " hace días";
             }
-            else if (diferencia_segundos < 31104000)
+            else if (diferencia_segundos < 12 * MONTH)
             {
                 // Thirty-day months, so 75 days gives 2.
                 Int32 meses = Convert.ToInt32(Math.Floor((Double)diferencia_fecha.Days / 30));
-                return meses <= 1 ? "hace un mes" : String.Concat(meses, " hace meses");
+                return meses <= 1 ? "hace un mes" : meses + " hace meses";
             }
             else
             {
                 // From 360 to 364 days this floors to 0, which the <= 1 test still shows as one
                 // year.
                 Int32 años = Convert.ToInt32(Math.Floor((Double)diferencia_fecha.Days / 365));
-                return años <= 1 ? "hace un año" : String.Concat(años, " hace años");
+                return años <= 1 ? "hace un año" : años + " hace años";
             }
         }
 
@@ -326,44 +324,44 @@ namespace TorveVan
             TimeSpan ts = DateTime.UtcNow.Ticks < dateTime.Ticks ? new TimeSpan(dateTime.Ticks - DateTime.UtcNow.Ticks) : new TimeSpan(DateTime.UtcNow.Ticks - dateTime.Ticks);
             var delta = ts.TotalSeconds;
 
-            if (delta < 60)
+            if (delta < MINUTE)
             {
                 return isFuture ? "en " + (ts.Seconds == 1 ? "un segundo" : ts.Seconds + " segundos") : ts.Seconds == 1 ? "hace un segundo" : ts.Seconds + " hace segundos";
             }
 
-            if (delta < 120)
+            if (delta < 2 * MINUTE)
             {
                 return isFuture ? "en un minuto" : "a minute ago";
             }
 
             // Each bound below matches the one used in tiempo_relativo, with a future form for
             // every step.
-            if (delta < 2700) // 45 * 60
+            if (delta < 45 * MINUTE)
             {
                 return isFuture ? "en " + ts.Minutes + " minutos" : ts.Minutes + " hace minutos";
             }
 
-            if (delta < 5400) // 90 * 60
+            if (delta < 90 * MINUTE)
             {
                 return isFuture ? "dentro de una hora" : "hace una hora";
             }
 
-            if (delta < 86400) // 24 * 60 * 60
+            if (delta < 24 * HOUR)
             {
                 return isFuture ? "en " + ts.Hours + " horas" : ts.Hours + " hace horas";
             }
 
-            if (delta < 172800) // 48 * 60 * 60
+            if (delta < 48 * HOUR)
             {
                 return isFuture ? "mañana" : "ayer";
             }
 
-            if (delta < 2592000) // 30 * 24 * 60 * 60
+            if (delta < 30 * DAY)
             {
                 return isFuture ? "en " + ts.Days + " dias" : ts.Days + " hace dias";
             }
 
-            if (delta < 31104000) // 12 * 30 * 24 * 60 * 60
+            if (delta < 12 * MONTH)
             {
                 int months = Convert.ToInt32(Math.Floor((double)ts.Days / 30));
                 return isFuture ? "en " + (months <= 1 ? "un mes" : months + " meses") : months <= 1 ? "hace un mes" : months + " hace meses";
@@ -441,7 +439,7 @@ namespace TorveVan
         public DataTable GetVisibleServers()
         {
             SqlDataSourceEnumerator instance = SqlDataSourceEnumerator.Instance;
-            return (instance.GetDataSources());
+            return instance.GetDataSources();
         } 
         #region nombre servidor
         public void instancias_locales_sqlServer()
